@@ -1,0 +1,157 @@
+using ADMIN;
+using PDF_Printer3.STEMPLE;
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Windows.Forms;
+
+namespace PDF_Printer3.STEMPLE
+{
+    /// <summary>
+    /// Turns a .STM design into a bitmap: builds the background from element 0, then draws the text
+    /// elements on a copy of it.
+    /// </summary>
+    public class stempelGenerator2
+    {
+        Image b;
+        Image background;
+        STEMPEL stempel;
+
+        public Image render(bool HQ = true)
+        {
+            // Drawing goes onto a copy so the background bitmap stays unchanged and render can be
+            // called again.
+            b = new Bitmap(background);
+            Graphics g = Graphics.FromImage(b);
+            if (HQ)
+            {
+                g.CompositingQuality = CompositingQuality.HighQuality;
+                g.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                g.SmoothingMode = SmoothingMode.HighQuality;
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
+            }
+
+            foreach (var stempelek in stempel.elementy)
+            {
+
+                if (stempelek.typ == elType.TEKST)
+                {
+                    if (string.IsNullOrEmpty(stempelek._font))
+                        stempelek._font = "Arial:12:0";
+
+                    var font = stempelek.getFont();
+                    var fc = stempelek.getForeColor();
+                    var oc = stempelek.getOutlineColor();
+                    int x = stempelek.x, y = stempelek.y;
+                    // Centring measures the text with this Graphics and replaces only the centred
+                    // axis, so x or y still comes from the element for the other axis.
+                    if (stempelek.centerX || stempelek.centerY)
+                    {
+                        SizeF sf = g.MeasureString(stempelek.text, font);
+                        if (stempelek.centerX)
+                            x = (int)((b.Width - sf.Width) / 2);
+                        if (stempelek.centerY)
+                            y = (int)((b.Height - sf.Height) / 2);
+                    }
+
+
+                    if (!stempelek.addOutline)
+                    {
+                        g.DrawString(stempelek.text, font, new SolidBrush(fc), x, y);
+                    }
+                    else
+                    {
+                        var grPath = new GraphicsPath();
+                        // AddString takes the em size in world units, not points, so the point
+                        // size is scaled by DPI: 18 pt at 96 DPI gives 24.
+                        grPath.AddString(stempelek.text, font.FontFamily, (int)font.Style, g.DpiY * font.Size / 72, new Point(x, y), new StringFormat());
+                        Pen pen = new Pen(oc, stempelek.stroke);
+                        pen.LineJoin = LineJoin.Round;
+
+                        // The outline is stroked first and the fill painted over it, so only the
+                        // outer half of the pen width shows outside the glyphs.
+                        g.DrawPath(pen, grPath);
+                        g.FillPath(new SolidBrush(fc), grPath);
+                    }
+                }
+            }
+
+            g.Dispose();
+            return b;
+        }
+
+        /// <summary>
+        /// For TLO, centerX is reused as the "plain colour" flag, with x and y as the bitmap size.
+        /// Without it, text is the image path, and a missing image gives a translucent white sheet
+        /// of at least 16x16.
+        /// </summary>
+        public void generateTLO()
+        {
+            try
+            {
+                if (stempel != null && stempel.elementy != null && stempel.elementy.Count > 0)
+                {
+                    var tlo = stempel.elementy[0];
+                    if (tlo.centerX)
+                    {
+                        background = new Bitmap(tlo.x, tlo.y);
+                        var g = Graphics.FromImage(background);
+                        g.FillRectangle(new SolidBrush(tlo.getForeColor()), 0, 0, background.Width, background.Height);
+                        g.Dispose();
+                    }
+                    else
+                    {
+                        string fileName = tlo.text;
+                        if (!File.Exists(fileName)) // względna ścieżka 
+                            fileName = PROCKI.exePathB + "STEMPLE\\" + Path.GetFileName(tlo.text);
+
+                        if (File.Exists(fileName))
+                        {
+                            background = (Bitmap)PROCKI.ImageTo32Bit(PROCKI.ImageFromFile(fileName), PixelFormat.Format32bppArgb, false);
+                        }
+                        else
+                        {
+                            if (tlo.x < 16) tlo.x = 16;
+                            if (tlo.y < 16) tlo.y = 16;
+
+                            background = new Bitmap(tlo.x, tlo.y);
+                            var g = Graphics.FromImage(background);
+                            g.FillRectangle(new SolidBrush(Color.FromArgb(200, 255, 255, 255)), 0, 0, background.Width, background.Height);
+                            g.Dispose();
+                        }
+                    }
+                }
+            }
+            catch (Exception exc)
+            {
+                Log.AddException(exc);
+                // Any failure, for example a zero size in the colour branch, falls back to a
+                // 300x300 translucent white sheet so render always has a background.
+                background = new Bitmap(300, 300);
+                var g = Graphics.FromImage(background);
+                g.FillRectangle(new SolidBrush(Color.FromArgb(200, 255, 255, 255)), 0, 0, background.Width, background.Height);
+                g.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// Returns null when the design cannot be loaded. A design with no elements leaves
+        /// background null, so render throws.
+        /// </summary>
+        public Image generuj(string fileName)
+        {
+            fileName = STEMPEL.findFileName(fileName);
+            stempel = new STEMPEL();
+            if (stempel.LOAD(fileName))
+            {
+                generateTLO();
+                return render();
+            }
+
+            return null;
+        }
+    }
+
+}
