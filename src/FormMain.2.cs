@@ -12,6 +12,7 @@ using ADMIN.PRINT;
 using PDF_Printer3.STEMPLE;
 using Ghostscript.NET.Rasterizer;
 using REGISTER;
+using MessageBox = ADMIN.MessageBox;
 
 namespace PDF_Printer3
 {
@@ -74,7 +75,7 @@ namespace PDF_Printer3
 
                 if (inactive)
                 {
-                    var q = FastQuestion.ShowQuestion("Po konfiguracji sprawdzono że, niektóre elementy listy\r\nmają ustawione dodawanie nieaktywnych stempli.\r\n\r\nSprawdź poprawność zaznaczonych opcji stempli\r\nw poszczególnych dokumentach !!!", "Uwaga", ImageType.EXCLAMATION, IloscPrzyciskow.DWA, "OK. Sprawdzę.", "Usuń niestandardowe wybory (bedą tylko aktywne stemple)", "Anuluj");
+                    var q = FastQuestion.ShowQuestion("Po konfiguracji sprawdzono że, niektóre elementy listy\r\nmają ustawione dodawanie nieaktywnych stempli.\r\n\r\nSprawdź poprawność zaznaczonych opcji stempli\r\nw poszczególnych dokumentach !!!", "Uwaga", ImageType.Yellow_warning, IloscPrzyciskow.Dwa_przyciski, "OK. Sprawdzę.", "Usuń niestandardowe wybory (bedą tylko aktywne stemple)", "Anuluj");
                     if (q == FastQuestionResult.RESULT2)
                     {
                         foreach (ListViewItem item in listView1.Items)
@@ -435,7 +436,7 @@ namespace PDF_Printer3
                         File.Delete(ff + fn + docExt + ".pdf");
                     else
                     {
-                        var q = FastQuestion.ShowQuestion("Czy chcesz zastąpić istniejący plik " + ppl, "Uwaga !!!", ImageType.EXCLAMATION, IloscPrzyciskow.DWA, "TAK", "TAK DLA WSZYSTKICH", "NIE");
+                        var q = FastQuestion.ShowQuestion("Czy chcesz zastąpić istniejący plik " + ppl, "Uwaga !!!", ImageType.Yellow_warning, IloscPrzyciskow.Dwa_przyciski, "TAK", "TAK DLA WSZYSTKICH", "NIE");
                         if (q == FastQuestionResult.RESULT1)
                             File.Delete(ff + fn + docExt + ".pdf");
                         if (q == FastQuestionResult.RESULT2)
@@ -737,7 +738,7 @@ namespace PDF_Printer3
                         string fpl = Path.GetFileNameWithoutExtension(l.file);
 
                         var q = FastQuestion.Show("Czy chesz podejrzeć oryginał czy skonwertowany PDF ?","UWAGA !!!",
-                            ImageType.QUESTION, IloscPrzyciskow.DWA, ImageType.OPEN, ImageType.OPEN, ImageType.CANCEL,"Podejrzyj PDF","Podejrzyj oryginał","Anuluj");
+                            ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, ImageType.OPEN, ImageType.OPEN, ImageType.ADMIN_Cancel,"Podejrzyj PDF","Podejrzyj oryginał","Anuluj");
                         if (q == FastQuestionResult.RESULT1)
                             Process.Start(l.file);
                         if (q == FastQuestionResult.RESULT2)

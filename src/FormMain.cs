@@ -8,6 +8,7 @@ using System.Drawing.Printing;
 using System.IO;
 using System.IO.Compression;
 using System.Windows.Forms;
+using ADMIN;
 
 #endregion
 
@@ -458,16 +459,15 @@ namespace PDF_Printer3
 														"\r\nmoże zawierać nieprawidłowe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆæÖ itp.\r\n\r\nInterpreter GhostScript może działać nieprawidłowo.\r\nZaleca się przeniesienie programu do innego folderu.\r\n\r\nCzy chcesz kontynuować?",
 														"UWAGA!!!",
 														ImageType.ADMIN_Sign,
-														 IloscPrzyciskow.Two, ImageType.ADMIN_Cancel,
-														 ImageType.ADMIN_Sign, ImageType.Empty,
+														 IloscPrzyciskow.Dwa_przyciski, ImageType.ADMIN_Cancel,
+														 ImageType.ADMIN_Sign, ImageType.NoImage,
 														"Nie - program zostanie zamknięty",
 														"Tak",
 														"Tak i nie pytaj ponownie.");
-					// Cancel maps to the "No - program will be closed" button, but here it only
-					// returns and the program keeps running. Every other answer except Check3
-					// exits the program.
-					if (r == FastQuestionResult.Cancel) return;
-					if (r == FastQuestionResult.Check3)
+					// "Tak" continues; "Tak i nie pytaj ponownie." stores the answer and continues. Any
+					// other answer exits the program.
+					if (r == FastQuestionResult.RESULT2) return;
+					if (r == FastQuestionResult.RESULT3)
 					{
 						ADMIN.Config.WriteValue(section, "allowToBadFolderString", ADMIN.PROCKI.exePath);
 						ADMIN.Config.WriteValue(section, "allowToBadFolder", true);
@@ -497,19 +497,19 @@ namespace PDF_Printer3
 												"\r\nmoże zawierać nieprawidłowe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆæÖ itp.\r\nFolder nie może być też folderem sieciowym.\r\nInterpreter GhostScript może działać nieprawidłowo.\r\nZaleca się konfigurację manualną folderu tymczasowego.\r\n\r\nCzy chcesz uruchomić konfigurację?",
 												"UWAGA!!!",
 												ImageType.ADMIN_Sign,
-												 IloscPrzyciskow.Two, ImageType.ADMIN_Cancel,
-												 ImageType.ADMIN_Sign, ImageType.Empty,
+												 IloscPrzyciskow.Dwa_przyciski, ImageType.ADMIN_Cancel,
+												 ImageType.ADMIN_Sign, ImageType.NoImage,
 												"Tak",
 												"Nie",
 												"Nie i nie pytaj ponownie.");
-					// Here Cancel is the "Yes" button and opens the program configuration on its
+					// Here the first button is "Yes" and opens the program configuration on its
 					// second page. The answer "No" does nothing.
-					if (r == FastQuestionResult.Cancel) 
+					if (r == FastQuestionResult.RESULT1) 
 					{
 						ADMIN.ProgramConfig a = new ADMIN.ProgramConfig(2, false);
 						((Form)a).ShowDialog();
 					}
-					if (r == FastQuestionResult.Check3)
+					if (r == FastQuestionResult.RESULT3)
 					{
 						ADMIN.Config.WriteValue(section, "allowTempToBadFolderString", TMPfolder);
 						ADMIN.Config.WriteValue(section, "allowTempToBadFolder", true);

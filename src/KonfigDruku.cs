@@ -7,6 +7,8 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using ADMIN;
+using PRINT = ADMIN.PRINT;
+using MessageBox = ADMIN.MessageBox;
 using PDF_Printer3.Properties;
 using Ghostscript.NET;
 using PDF_Printer3.STEMPLE;
@@ -912,8 +914,8 @@ namespace PDF_Printer3
                 FastQuestion.ShowQuestion("Folder programu\r\n+" + PROCKI.exePath +
                                                 "\r\nmoże zawierać nieprawidłowe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆæÖ itp." +
                                                 "\r\n\r\nInterpreter ghostscript może działać nieprawidłowo." +
-                                                "\r\nZaleca się przeniesienie programu do innego folderu.", "UWAGA", FastQuestion.ImageType.Error,
-                                                 FastQuestion.IloscPrzyciskow._1, "OK", "Nie", "Anuluj");
+                                                "\r\nZaleca się przeniesienie programu do innego folderu.", "UWAGA", ImageType.Error,
+                                                 IloscPrzyciskow._1, "OK", "Nie", "Anuluj");
                 return false;
             }
             else
@@ -933,9 +935,9 @@ namespace PDF_Printer3
                                                 "\r\nInterpreter GhostScript może działać nieprawidłowo." +
                                                 "\r\nZaleca się konfigurację manualną folderu tymczasowego." +
                                                 "\r\n\r\nCzy chcesz uruchomić konfigurację?",
-                                                  "Uwaga !!!", FastQuestion.ImageType.Error,
-                                                 FastQuestion.IloscPrzyciskow._2, "Tak","Nie","Anuluj");
-                if(res == FastQuestion.FastQuestionResult.Button1pressed)
+                                                  "Uwaga !!!", ImageType.Error,
+                                                 IloscPrzyciskow.Dwa_przyciski, "Tak","Nie","Anuluj");
+                if(res == FastQuestionResult.RESULT1)
                 {
                     ADMIN.ProgramConfig programConfig = new ADMIN.ProgramConfig(2,false);
                     programConfig.ShowDialog();

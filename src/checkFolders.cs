@@ -1,4 +1,5 @@
 using System;
+using ADMIN;
 
 namespace PDF_Printer3
 {
@@ -76,8 +77,8 @@ namespace PDF_Printer3
                 FastQuestionResult f = FastQuestion.Show("Program nie ma dostepu do zapisu do folderu tymczasowego programu:\r\n" + FormMain.TMPfolder + "\r\n\r\nProgram może nie działać prawidłowo!!!\r\nZaleca się zmianę folderu tymczasowego programu\r\nlub nadanie uprawnień do zapisu do folderu tymczasowego\r\n\r\n" +
                     "Czy chcesz uruchomić konfigurację aby zmienić folder tymczasowy?", "UWAGA!!!",
                     ImageType.Yellow_warning, IloscPrzyciskow.Dwa_przyciski, ImageType.Question_marks, ImageType.Yellow_warning, ImageType.NoImage, "Tak", "Nie", "");
-                // The settings open only when the result is Prawy_przycisk.
-                if (f == FastQuestionResult.Prawy_przycisk)
+                // The settings open only when the first button ("Tak") is pressed.
+                if (f == FastQuestionResult.RESULT1)
                 {
                     ADMIN.ProgramConfig frm = new ADMIN.ProgramConfig(2, false);
                     frm.ShowDialog();

@@ -177,7 +177,7 @@ public class checkListFiles : Form
 			{
 				Add("OK");
 			}
-			else if (FastQuestion.ShowQuestion("Wyst\u0105pi\u0142y b\u0142\u0119dy w folderach programu.\r\n\r\nZaleca si\u0119 sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuowa\u0107 ??", "Uwaga !!!", ImageType.question, IloscPrzyciskow.Two, "Tak", "Nie", "Anuluj") != FastQuestionResult.Yes)
+			else if (FastQuestion.ShowQuestion("Wyst\u0105pi\u0142y b\u0142\u0119dy w folderach programu.\r\n\r\nZaleca si\u0119 sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuowa\u0107 ??", "Uwaga !!!", ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, "Tak", "Nie", "Anuluj") != FastQuestionResult.RESULT1)
 			{
 				buttonCancel.Text = "Koniec";
 				buttonCancel.Visible = true;
@@ -214,7 +214,7 @@ public class checkListFiles : Form
 				{
 					Add("OK");
 				}
-				else if (FastQuestion.ShowQuestion("Wyst\u0105pi\u0142y b\u0142\u0119dy podczas sprawdzania stempli.\r\n\r\nZaleca si\u0119 sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuowa\u0107 ??", "Uwaga !!!", ImageType.question, IloscPrzyciskow.Two, "Tak", "Nie", "Anuluj") != FastQuestionResult.Yes)
+				else if (FastQuestion.ShowQuestion("Wyst\u0105pi\u0142y b\u0142\u0119dy podczas sprawdzania stempli.\r\n\r\nZaleca si\u0119 sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuowa\u0107 ??", "Uwaga !!!", ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, "Tak", "Nie", "Anuluj") != FastQuestionResult.RESULT1)
 				{
 					buttonCancel.Text = "Koniec";
 					buttonCancel.Visible = true;
@@ -285,7 +285,7 @@ public class checkListFiles : Form
 				backgroundWorker1_ReportProgress(id, "\r\n" + entry);
 				if (File.Exists(fileName))
 				{
-					FileInfo fileInfo = new FileInfo(fileName);
+					System.IO.FileInfo fileInfo = new System.IO.FileInfo(fileName);
 					// An empty file is an error and is never opened.
 					if (fileInfo.Length == 0L)
 					{

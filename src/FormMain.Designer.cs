@@ -1,0 +1,9 @@
+namespace PDF_Printer3
+{
+    partial class FormMain
+    {
+        private void InitializeComponent()
+        {
+        }
+    }
+}
