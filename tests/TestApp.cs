@@ -26,7 +26,9 @@ static class TestApp
         if (Directory.Exists(cfg)) Directory.Delete(cfg, true);
         File.Delete(Path.Combine(ADMIN.PROCKI.exePath, "listState.lst"));
         ADMIN.Config.FileName = "CONFIGS\\Config_PdfPrinter3.ini";
-        ADMIN.REGISTER.Licencja.AcceptForTests("PDF Printer", "1");
+        // The agreement as the user accepted it before (Licencja keeps it in this section and key).
+        ADMIN.Config.WriteValue("UmowaLicencyjna", "PDF Printer_1", true);
+        ADMIN.Config.WriteConfig();
         var f = new FormMain();
         f.Show();
         Application.DoEvents();

@@ -160,8 +160,6 @@ namespace ADMIN.REGISTER
     public static class Licencja
     {
         public static bool sprawdzUmoweLicencyjna(string name, string version) { throw new NotImplementedException(); }
-        /// <summary>Stores the agreement as accepted, as the user's "accept" does. For tests only.</summary>
-        public static void AcceptForTests(string name, string version) { }
         /// <summary>Shows the agreement text (Pomoc menu), whether or not it was accepted.</summary>
         public static void ShowAgreement(string name, string version) { }
     }
