@@ -179,7 +179,7 @@ namespace PDF_Printer3
             {
                 // If reopening fails, the flag is cleared so the preview stops using the
                 // rasterizer.
-                if (isRasterizerOpen) rasterizer.Open(TMPfolder + "TMP.PDF");
+                if (isRasterizerOpen) rasterizer.Open(PROCKI.addFolderSeparator(TMPfolder) + "TMP.PDF");
             }
             catch
             {

@@ -44,7 +44,6 @@ namespace PDF_Printer3
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         int q = Config.ReadIntValue(section, "jpgQ", 70);
-                        string opcODP = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToUpper();
                         showPanel1();
                         clearTEMPS();
                         string tmpFolder = PROCKI.addFolderSeparator(TMPfolderGlobal);
@@ -63,6 +62,8 @@ namespace PDF_Printer3
                             else
                                 fsave = fsave + ".jpg";
                         }
+                        // The format is chosen from the final name, so the bytes match its extension.
+                        string opcODP = System.IO.Path.GetExtension(fsave).ToUpper();
                         if (isJpg)
                         {
                             Config.WriteValue(section, "save1JPG", System.IO.Path.GetDirectoryName(fsave));
@@ -78,8 +79,6 @@ namespace PDF_Printer3
                         if (p > 0 && rasterizer.PageCount >= p)
                         {
                             Image obr = render(getPage(FILE, File1, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
-                            // opcODP comes from the name as typed, before the extension is added.
-                            // So a name without an extension is written as PNG even in JPG mode.
                             if (opcODP.Equals(".JPG"))//JPG
                             {
                                 PROCKI.SaveImageAsJPEG(obr, fsave, q);
@@ -139,7 +138,6 @@ namespace PDF_Printer3
                         if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                         {
                             int q = Config.ReadIntValue(section, "jpgQ", 70);
-                            string opcODP = System.IO.Path.GetExtension(saveFileDialog1.FileName).ToUpper();
                             showPanel1();
                             clearTEMPS();
                             string tmpFolder = PROCKI.addFolderSeparator(TMPfolderGlobal);
@@ -154,6 +152,8 @@ namespace PDF_Printer3
                                 else
                                     fsave = fsave + ".jpg";
                             }
+                            // The format is chosen from the final name, as for a single page.
+                            string opcODP = System.IO.Path.GetExtension(fsave).ToUpper();
                             if (isJpg)
                                 Config.WriteValue(section, "saveAllJPG", System.IO.Path.GetDirectoryName(fsave));
                             else
@@ -472,28 +472,7 @@ namespace PDF_Printer3
                                 else
                                     PROCKI.SaveImageAsPNG(obr, fname + lr + ".png");
                             }
-                            string log = "\r\n\"convert\" ";
-                            string C2PDF = ADMIN.PROCKI.exePathB + "CONVERT_TO_PDF\\convert_to_PDF.exe";
-                            string mpath2 = "";
-                            if (PDF_A4 && System.IO.File.Exists(C2PDF))
-                            {
-                                mpath2 = tmpFolder;
-                                log = "\r\n\"" + C2PDF + "\" ";
-                            }
-                            string patch = "\"" + ADMIN.PROCKI.exePathB;
-                            string lg = " @echo off\r\n @echo off\r\ncls\r\n\r\necho(\r\necho ===========================\r\necho Tworzenie PDFA\r\n" + TMPfolder[0].ToString() + TMPfolder[1].ToString() + "\r\ncd " + TMPfolder + "\r\n\r\ncopy " + patch + "convert.exe\" convert.exe\r\ncopy " +
-                                patch + "magic.xml\" magic.xml\r\ndel TMP.PNG\r\ndel TEMP.PNG\r\n";
-                            // Without the external converter, mpath2 is empty, so the wildcard and
-                            // TEMP.pdf resolve against the folder that the earlier cd moved into.
-                            if (isJpg)
-                                lg = lg + log + "\"" + mpath2 + "*.jpg\" \"" + mpath2 + "TEMP.pdf\"\r\n";
-                            else
-                                lg = lg + log + "\"" + mpath2 + "*.png\" \"" + mpath2 + "TEMP.pdf\"\r\n";
-                            // fsave goes inside double quotes. Only % is escaped, because cmd
-                            // would still expand %...% inside quotes.
-                            lg = lg + "\r\ncopy temp.pdf \"" + escapeBat(fsave) + "\"\r\n\r\ndel TEMP.PDF\r\necho(\r\necho ===========================\r\necho KONIEC \r\n\r\n\r\n";
-                            string job = tmpFolder + "job.bat";
-                            doJob(lg, job);
+                            joinPagesToPDF(TMPfolder, isJpg, fsave);
                             PROCKI.ShowInExplorer(fsave,true,false);
                         }
                     }
@@ -505,6 +484,37 @@ namespace PDF_Printer3
                 ADMIN.MessageBox.ShowError(ex);
             }
             panel1.Visible = false;
+        }
+
+        /// <summary>
+        /// Writes job.bat in TMPfolder, which joins the page images there (*.png or *.jpg, in name order)
+        /// into fsave with convert, and runs it. Shared by stronyDoPDF and DRUKUJ2.
+        /// </summary>
+        internal void joinPagesToPDF(string TMPfolder, bool isJpg, string fsave)
+        {
+            string tmpFolder = PROCKI.addFolderSeparator(TMPfolder);
+            string log = "\r\n\"convert\" ";
+            string C2PDF = ADMIN.PROCKI.exePathB + "CONVERT_TO_PDF\\convert_to_PDF.exe";
+            string mpath2 = "";
+            if (PDF_A4 && System.IO.File.Exists(C2PDF))
+            {
+                mpath2 = tmpFolder;
+                log = "\r\n\"" + C2PDF + "\" ";
+            }
+            string patch = "\"" + ADMIN.PROCKI.exePathB;
+            string lg = " @echo off\r\n @echo off\r\ncls\r\n\r\necho(\r\necho ===========================\r\necho Tworzenie PDFA\r\n" + TMPfolder[0].ToString() + TMPfolder[1].ToString() + "\r\ncd " + TMPfolder + "\r\n\r\ncopy " + patch + "convert.exe\" convert.exe\r\ncopy " +
+                patch + "magic.xml\" magic.xml\r\ndel TMP.PNG\r\ndel TEMP.PNG\r\n";
+            // Without the external converter, mpath2 is empty, so the wildcard and
+            // TEMP.pdf resolve against the folder that the earlier cd moved into.
+            if (isJpg)
+                lg = lg + log + "\"" + mpath2 + "*.jpg\" \"" + mpath2 + "TEMP.pdf\"\r\n";
+            else
+                lg = lg + log + "\"" + mpath2 + "*.png\" \"" + mpath2 + "TEMP.pdf\"\r\n";
+            // fsave goes inside double quotes. Only % is escaped, because cmd
+            // would still expand %...% inside quotes.
+            lg = lg + "\r\ncopy temp.pdf \"" + escapeBat(fsave) + "\"\r\n\r\ndel TEMP.PDF\r\necho(\r\necho ===========================\r\necho KONIEC \r\n\r\n\r\n";
+            string job = tmpFolder + "job.bat";
+            doJob(lg, job);
         }
 
        
@@ -845,9 +855,9 @@ namespace PDF_Printer3
         {
             if (!jestNaLiscie(fileName))
             {
-                // Once more than six names are held, the oldest (index 0) is dropped before the
-                // new name is appended.
-                if (lastListFiles.Count > 6) lastListFiles.RemoveAt(0);
+                // Once six names are held, the one at index 0 is dropped before the new name is
+                // appended, so the new name fills one of the six menu slots.
+                if (lastListFiles.Count >= 6) lastListFiles.RemoveAt(0);
                 lastListFiles.Add(fileName);
             }
             saveMenuList();

@@ -26,8 +26,13 @@ static class TestApp
         if (Directory.Exists(cfg)) Directory.Delete(cfg, true);
         File.Delete(Path.Combine(ADMIN.PROCKI.exePath, "listState.lst"));
         ADMIN.Config.FileName = "CONFIGS\\Config_PdfPrinter3.ini";
-        // The agreement as the user accepted it before (Licencja keeps it in this section and key).
+        // The agreement as the user accepted it before (Licencja keeps it in this section and key), and the
+        // temp-folder warning (any path starting with '/' is reported) answered "Nie i nie pytaj ponownie.".
         ADMIN.Config.WriteValue("UmowaLicencyjna", "PDF Printer_1", true);
+        FormMain.section = "PdfPrinter3";
+        string machine = ADMIN.Config.machine(FormMain.section);
+        ADMIN.Config.WriteValue(machine, "allowTempToBadFolder", true);
+        ADMIN.Config.WriteValue(machine, "allowTempToBadFolderString", ADMIN.PROCKI.addFolderSeparator(ADMIN.PROCKI.tempPath) + "TEMPS");
         ADMIN.Config.WriteConfig();
         var f = new FormMain();
         f.Show();
@@ -44,9 +49,9 @@ static class TestApp
     public static object Call(object target, string method, params object[] args)
     {
         Type t = target as Type ?? target.GetType();
-        var m = t.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic, null,
-            Array.ConvertAll(args, a => a.GetType()), null)
-            ?? t.GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+        const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+        var m = Array.IndexOf(args, null) < 0 ? t.GetMethod(method, all, null, Array.ConvertAll(args, a => a.GetType()), null) : null;
+        m = m ?? t.GetMethod(method, all);
         try { return m.Invoke(target is Type ? null : target, args); }
         catch (TargetInvocationException e) { throw e.InnerException; }
     }

@@ -156,7 +156,7 @@ namespace PDF_Printer3.STEMPLE
             // exe; returns the given path unchanged when neither exists.
             string fileName = myFileName;
             if (!System.IO.File.Exists(fileName))
-                fileName = PROCKI.exePathB + "STEMPLE\\" + System.IO.Path.GetFileName(fileName);
+                fileName = System.IO.Path.Combine(PROCKI.exePath, "STEMPLE", System.IO.Path.GetFileName(fileName));
 
             if (System.IO.File.Exists(fileName))
                 return fileName;

@@ -42,7 +42,7 @@ namespace PDF_Printer3.STEMPLE
 
         public stempelListElement()
         {
-            stempelFileName = PROCKI.exePathB + "STEMPLE\\3 pusty pojedynczy.png";
+            stempelFileName = Path.Combine(PROCKI.exePath, "STEMPLE", "3 pusty pojedynczy.png");
         }
     }
 

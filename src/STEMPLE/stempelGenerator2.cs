@@ -105,7 +105,7 @@ namespace PDF_Printer3.STEMPLE
                     {
                         string fileName = tlo.text;
                         if (!File.Exists(fileName)) // względna ścieżka 
-                            fileName = PROCKI.exePathB + "STEMPLE\\" + Path.GetFileName(tlo.text);
+                            fileName = Path.Combine(PROCKI.exePath, "STEMPLE", Path.GetFileName(tlo.text));
 
                         if (File.Exists(fileName))
                         {

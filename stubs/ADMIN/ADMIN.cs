@@ -1,10 +1,17 @@
 // Stand-in for the maker's shared library (namespace ADMIN): settings (INIT), the INI config, the log,
 // helper procedures (PROCKI), font sizes and message boxes. Only the members that the program calls.
+// Config and Log are in Config.cs, the dialogs in Dialogs.cs and PrintRegister.cs.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
+using System.IO;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace ADMIN
 {
@@ -16,117 +23,226 @@ namespace ADMIN
             messageBoxesToLog, disablePremamentUseDB, UseDB, DBCheckAuthority, AllowRememberMe, preventMultiRuns;
         public static int WaitAfterRun, autoCloseTime, stepsSpeed;
         public static string defaultDBName, splashHeader, splashProgramName, splashAdditionalInfo, splashCopyright;
-        public static void CheckTray(Form form) { }
+        public static void CheckTray(Form form) { } // no tray icon on this platform
         public static void Exit() { Exit(false); }
         public static void Exit(bool force) { UNLOAD(); Environment.Exit(0); }
-        public static void UNLOAD() { Config.WriteConfig(); }
-    }
-
-    public static class Config
-    {
-        public static string FileName, ifBadFileName1, ifBadFileName2;
-        public static string ReadValue(string section, string key) { return ReadValue(section, key, ""); }
-        public static string ReadValue(string section, string key, string def) { throw new NotImplementedException(); }
-        public static bool ReadBoolValue(string section, string key) { return ReadBoolValue(section, key, false); }
-        public static bool ReadBoolValue(string section, string key, bool def) { throw new NotImplementedException(); }
-        public static int ReadIntValue(string section, string key) { return ReadIntValue(section, key, 0); }
-        public static int ReadIntValue(string section, string key, int def) { throw new NotImplementedException(); }
-        public static string ReadMultiLineValue(string section, string key) { return ReadMultiLineValue(section, key, ""); }
-        public static string ReadMultiLineValue(string section, string key, string def) { throw new NotImplementedException(); }
-        public static void WriteValue(string section, string key, string value) { throw new NotImplementedException(); }
-        public static void WriteValue(string section, string key, bool value) { throw new NotImplementedException(); }
-        public static void WriteValue(string section, string key, int value) { throw new NotImplementedException(); }
-        public static void WriteMultiLineValue(string section, string key, string value) { throw new NotImplementedException(); }
-        public static void WriteConfig() { }
-        public static string machine(string section) { throw new NotImplementedException(); }
-        public static string CloneSectionToMachineNameFromOtherMachineOrSection(string section) { throw new NotImplementedException(); }
-    }
-
-    public static class Log
-    {
-        public enum Event { SESSION_START, APP_CLOSE, WindowOpen, WindowClose, showForm, hideForm }
-        public static string logSubFolder;
-        public static void Add(object sender, Event e) { }
-        public static void AddException(Exception ex) { }
+        /// <summary>Saves the config and drops its cache (the next access reads the file again).</summary>
+        public static void UNLOAD() { Config.Unload(); }
     }
 
     public static class PROCKI
     {
-        public static string exePath { get { throw new NotImplementedException(); } }
+        static readonly Dictionary<Type, XmlSerializer> serializers = new Dictionary<Type, XmlSerializer>();
+
+        public static string exePath { get { return AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar, '/'); } }
         public static string exePathB { get { return addFolderSeparator(exePath); } }
-        public static string tempPath { get { throw new NotImplementedException(); } }
-        public static string addFolderSeparator(string path) { throw new NotImplementedException(); }
-        public static string ObjectToXML(object o) { throw new NotImplementedException(); }
-        public static string ObjectToXML(Type t, object o) { throw new NotImplementedException(); }
-        public static object XmlToObject(Type t, string xml) { throw new NotImplementedException(); }
-        public static string StringToNonPrintingChars(string s) { throw new NotImplementedException(); }
-        public static string StringFromNonPrintingChars(string s) { throw new NotImplementedException(); }
-        public static Image ImageFromFile(string file) { throw new NotImplementedException(); }
-        public static Image ImageTo32Bit(Image img, PixelFormat format, bool dispose) { throw new NotImplementedException(); }
-        public static void SaveImageAsPNG(Image img, string file) { throw new NotImplementedException(); }
-        public static void SaveImageAsJPEG(Image img, string file, int quality) { throw new NotImplementedException(); }
-        public static void ShowInExplorer(string path, bool isFile, bool isFolder) { }
-        public static string[] Split(string s, string separator) { throw new NotImplementedException(); }
-        public static string ConvDotToDecimalSep(string s) { throw new NotImplementedException(); }
-        public static string removeAllBackSlashes(string s) { throw new NotImplementedException(); }
-        public static string removeAllSlashes(string s) { throw new NotImplementedException(); }
-        public static string removeAllSpaces(string s) { throw new NotImplementedException(); }
-        public static string removeBadChars(string s) { throw new NotImplementedException(); }
-        public static void loadFormSize(Form f) { }
-        public static void saveFormSize(Form f) { }
-        public static void loadFormSizeAndLog(Form f, Log.Event e) { }
-        public static void saveFormSizeAndLog(Form f, Log.Event e) { }
+        /// <summary>ProgramConfig's temp folder, else PDF_Printer3 under the system temp folder.</summary>
+        public static string tempPath
+        {
+            get
+            {
+                string t = Config.ReadValue("ProgramConfig", "tempPath", "");
+                return string.IsNullOrWhiteSpace(t) ? defaultTempPath : t;
+            }
+        }
+        internal static string defaultTempPath { get { return Path.Combine(Path.GetTempPath(), "PDF_Printer3"); } }
+        public static string addFolderSeparator(string path)
+        {
+            if (string.IsNullOrEmpty(path) || path.EndsWith(Path.DirectorySeparatorChar.ToString())) return path;
+            return path + Path.DirectorySeparatorChar;
+        }
+
+        static XmlSerializer Serializer(Type t)
+        {
+            lock (serializers)
+            {
+                XmlSerializer s;
+                if (!serializers.TryGetValue(t, out s)) serializers[t] = s = new XmlSerializer(t);
+                return s;
+            }
+        }
+        public static string ObjectToXML(object o) { return ObjectToXML(o.GetType(), o); }
+        public static string ObjectToXML(Type t, object o)
+        {
+            using (var w = new StringWriter()) { Serializer(t).Serialize(w, o); return w.ToString(); }
+        }
+        public static object XmlToObject(Type t, string xml)
+        {
+            using (var r = new StringReader(xml)) return Serializer(t).Deserialize(r);
+        }
+
+        /// <summary>Turns the escapes of StringFromNonPrintingChars back into CR, LF and tab.</summary>
+        public static string StringToNonPrintingChars(string s)
+        {
+            return s == null ? null : s.Replace("#13;", "\r").Replace("#10;", "\n").Replace("#9;", "\t");
+        }
+        /// <summary>Turns CR, LF and tab into printable escapes (kept intact by XML and INI files).</summary>
+        public static string StringFromNonPrintingChars(string s)
+        {
+            return s == null ? null : s.Replace("\r", "#13;").Replace("\n", "#10;").Replace("\t", "#9;");
+        }
+
+        /// <summary>Loads an image without keeping the file locked; null when the file is no image.</summary>
+        public static Image ImageFromFile(string file)
+        {
+            try { return Image.FromStream(new MemoryStream(File.ReadAllBytes(file))); }
+            catch { return null; }
+        }
+        public static Image ImageTo32Bit(Image img, PixelFormat format, bool dispose)
+        {
+            if (img == null) return null;
+            var b = new Bitmap(img.Width, img.Height, format);
+            if (img.HorizontalResolution > 0 && img.VerticalResolution > 0) b.SetResolution(img.HorizontalResolution, img.VerticalResolution);
+            using (Graphics g = Graphics.FromImage(b)) g.DrawImage(img, new Rectangle(0, 0, img.Width, img.Height));
+            if (dispose) img.Dispose();
+            return b;
+        }
+        public static void SaveImageAsPNG(Image img, string file) { img.Save(file, ImageFormat.Png); }
+        public static void SaveImageAsJPEG(Image img, string file, int quality)
+        {
+            foreach (ImageCodecInfo c in ImageCodecInfo.GetImageEncoders())
+                if (c.FormatID == ImageFormat.Jpeg.Guid)
+                {
+                    using (var p = new EncoderParameters(1))
+                    {
+                        p.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)quality);
+                        img.Save(file, c, p);
+                    }
+                    return;
+                }
+            img.Save(file, ImageFormat.Jpeg);
+        }
+        /// <summary>Opens the folder (the file's folder for a file) with xdg-open where it exists.</summary>
+        public static void ShowInExplorer(string path, bool isFile, bool isFolder)
+        {
+            try
+            {
+                string folder = isFile ? Path.GetDirectoryName(path) : path;
+                foreach (string d in (Environment.GetEnvironmentVariable("PATH") ?? "").Split(Path.PathSeparator))
+                    if (d != "" && File.Exists(Path.Combine(d, "xdg-open")))
+                    {
+                        Process.Start(new ProcessStartInfo(Path.Combine(d, "xdg-open"), "\"" + folder + "\"") { UseShellExecute = false });
+                        return;
+                    }
+            }
+            catch (Exception ex) { Log.AddException(ex); }
+        }
+        public static string[] Split(string s, string separator)
+        {
+            return (s ?? "").Split(new[] { separator }, StringSplitOptions.RemoveEmptyEntries);
+        }
+        public static string ConvDotToDecimalSep(string s)
+        {
+            return s == null ? null : s.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
+        }
+        public static string removeAllBackSlashes(string s) { return s?.Replace("\\", ""); }
+        public static string removeAllSlashes(string s) { return s?.Replace("/", ""); }
+        public static string removeAllSpaces(string s) { return s?.Replace(" ", ""); }
+        /// <summary>Keeps only ASCII letters, digits, '.' and '-'.</summary>
+        public static string removeBadChars(string s)
+        {
+            if (s == null) return null;
+            var sb = new StringBuilder();
+            foreach (char c in s)
+                if ((c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z') || (c >= '0' && c <= '9') || c == '.' || c == '-') sb.Append(c);
+            return sb.ToString();
+        }
+
+        // Window sizes: section "FormSize", key = form name, value "width;height;state".
+        static bool saveSizes { get { return INIT.AllowSaveFormSize && Config.ReadBoolValue("ProgramConfig", "saveFormSize", true); } }
+        static string sizeKey(Form f) { return string.IsNullOrEmpty(f.Name) ? f.GetType().Name : f.Name; }
+        public static void loadFormSize(Form f)
+        {
+            if (!saveSizes) return;
+            string[] v = Config.ReadValue("FormSize", sizeKey(f), "").Split(';');
+            int w, h, s;
+            if (v.Length < 3 || !int.TryParse(v[0], out w) || !int.TryParse(v[1], out h) || !int.TryParse(v[2], out s) || w <= 0 || h <= 0) return;
+            f.Size = new Size(Math.Max(w, f.MinimumSize.Width), Math.Max(h, f.MinimumSize.Height));
+            if (s == (int)FormWindowState.Maximized) f.WindowState = FormWindowState.Maximized;
+        }
+        public static void saveFormSize(Form f)
+        {
+            if (!saveSizes) return;
+            Size size = f.WindowState == FormWindowState.Normal ? f.Size : f.RestoreBounds.Size;
+            if (size.Width <= 0 || size.Height <= 0) return;
+            int s = f.WindowState == FormWindowState.Maximized ? (int)FormWindowState.Maximized : (int)FormWindowState.Normal;
+            Config.WriteValue("FormSize", sizeKey(f), size.Width + ";" + size.Height + ";" + s);
+        }
+        public static void loadFormSizeAndLog(Form f, Log.Event e) { Log.Add(f, e); loadFormSize(f); }
+        public static void saveFormSizeAndLog(Form f, Log.Event e) { Log.Add(f, e); saveFormSize(f); }
+        /// <summary>No decoder exists here (DEVELOPERS.md): the argument comes back unchanged.</summary>
         public static string decode(string s) { return s; }
     }
 
     public static class FontSizes
     {
         public static int textFontSize, gridFontSize, buttonFontSize, boxFontSize;
-        public static void LOAD_DEFAULTS() { }
-        public static void LOAD() { }
-        public static void setFormFontSize(Form form, IContainer components) { }
-        public static void setFormFontSize(Form form, IContainer components, bool a, bool b, bool c) { }
+        static int defText, defGrid, defButton, defBox;
+        const string Section = "FontSizes";
+
+        public static void LOAD_DEFAULTS()
+        {
+            defText = textFontSize; defGrid = gridFontSize; defButton = buttonFontSize; defBox = boxFontSize;
+        }
+        public static void LOAD()
+        {
+            textFontSize = Config.ReadIntValue(Section, "textFontSize", defText);
+            gridFontSize = Config.ReadIntValue(Section, "gridFontSize", defGrid);
+            buttonFontSize = Config.ReadIntValue(Section, "buttonFontSize", defButton);
+            boxFontSize = Config.ReadIntValue(Section, "boxFontSize", defBox);
+        }
+        public static void setFormFontSize(Form form, IContainer components) { setFormFontSize(form, components, false, false, false); }
+        public static void setFormFontSize(Form form, IContainer components, bool a, bool b, bool c)
+        {
+            foreach (Control x in form.Controls) setFont(x);
+            if (components != null)
+                foreach (IComponent x in components.Components)
+                    if (x is ContextMenuStrip) setFont((Control)x);
+        }
+        static void setFont(Control x)
+        {
+            int size = x is ButtonBase ? buttonFontSize
+                : x is DataGridView || x is ListView ? gridFontSize
+                : x is TextBoxBase || x is ComboBox || x is ListBox || x is UpDownBase ? boxFontSize
+                : textFontSize;
+            if ("FontSize-1".Equals(x.Tag)) size--;
+            if (size > 0 && !(x is ContainerControl cc && cc.AutoScaleMode == AutoScaleMode.Font) && x.Font.Size != size) x.Font = new Font(x.Font.FontFamily, size, x.Font.Style);
+            foreach (Control y in x.Controls) setFont(y);
+        }
     }
 
     public static class MessageBox
     {
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
-        { return System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon); }
+        {
+            if (INIT.messageBoxesToLog) Log.Write("MessageBox " + caption + ": " + text);
+            return System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon);
+        }
         public static void ShowError(Exception ex) { ShowError(ex.Message); }
-        public static void ShowError(string text) { System.Windows.Forms.MessageBox.Show(text, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
-        public static void ShowWarning(string text) { System.Windows.Forms.MessageBox.Show(text, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
+        public static void ShowError(string text) { Show(text, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); }
+        public static void ShowWarning(string text) { Show(text, "Uwaga", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
     }
 
     public enum FastQuestionResult { RESULT1, RESULT2, RESULT3 }
     public enum IloscPrzyciskow { _1 = 1, Dwa_przyciski = 2 }
     public enum ImageType { NoImage, Question_marks, Yellow_warning, Error, OPEN, ADMIN_Cancel, ADMIN_Sign }
 
+    /// <summary>A question with up to three buttons laid out right to left (button 1 is the rightmost);
+    /// the result names the button pressed. Button images are left out.</summary>
     public static class FastQuestion
     {
         public static FastQuestionResult Show(string text, string title, ImageType image, IloscPrzyciskow buttons,
             ImageType image1, ImageType image2, ImageType image3, string text1, string text2, string text3)
-        { throw new NotImplementedException(); }
+        {
+            using (var f = new FastQuestionForm(text, title, image, buttons, text1, text2, text3))
+            {
+                f.ShowDialog();
+                return f.Result;
+            }
+        }
         public static FastQuestionResult ShowQuestion(string text, string title, ImageType image, IloscPrzyciskow buttons,
             string text1, string text2, string text3)
         { return Show(text, title, image, buttons, ImageType.NoImage, ImageType.NoImage, ImageType.NoImage, text1, text2, text3); }
-    }
-
-    public class Splash : Form
-    {
-        public Splash(bool x) { }
-    }
-
-    public class ProgramConfig : Form
-    {
-        public ProgramConfig() : this(1, false) { }
-        public ProgramConfig(int page, bool x) { }
-    }
-
-    public class AboutBox : Form
-    {
-        public static bool downloadUpdates;
-        public static string downloadURL64, downloadURL32, upToSubFolder;
-        public AboutBox(string programName, string url, bool x, string versionUrl, System.Reflection.Assembly assembly, bool is64) { }
     }
 }
 
@@ -136,49 +252,5 @@ namespace ADMIN.Properties
     {
         public static Bitmap Very_Small_Symbol_Delete => new Bitmap(16, 16);
         public static Bitmap Very_Small_Symbol_Exclamati => new Bitmap(16, 16);
-    }
-}
-
-namespace ADMIN.PRINT
-{
-    public static class printer
-    {
-        public static string Section = "PRINTER";
-        public static string drukarka_nazwa;
-        public static bool drukarka_default = true;
-        public static string GetDefaultPrinterName() { return new System.Drawing.Printing.PrinterSettings().PrinterName; }
-        public static void configurePrinter(System.Drawing.Printing.PrintDocument doc) { throw new NotImplementedException(); }
-    }
-
-    public class PRINTER_CONFIG : Form
-    {
-    }
-}
-
-namespace ADMIN.REGISTER
-{
-    public static class Licencja
-    {
-        public static bool sprawdzUmoweLicencyjna(string name, string version) { throw new NotImplementedException(); }
-        /// <summary>Shows the agreement text (Pomoc menu), whether or not it was accepted.</summary>
-        public static void ShowAgreement(string name, string version) { }
-    }
-}
-
-namespace REGISTER
-{
-    public static class LICENCJE
-    {
-        public enum STATUS { UNLICENSED, DEMO, DEMO_ENDED, TrialActive, REGISTERED, REGISTER_ENDED, EXPIRED }
-        public static string LIC_PROGRAM_NAME, LIC_PROGRAM_UID;
-        public static bool ALLOW_DEMO;
-        public static STATUS checkCurrentStat() { return ALLOW_DEMO ? STATUS.DEMO : STATUS.UNLICENSED; }
-        public static void exitifNotRegister() { }
-    }
-
-    public class licenseChecker : Form
-    {
-        public licenseChecker(bool a) : this(a, false) { }
-        public licenseChecker(bool a, bool b) { }
     }
 }
