@@ -72,7 +72,8 @@ namespace PDF_Printer3
             isJpg = Config.ReadBoolValue(section, "PDFnaJPG", true);
             jpgQ = Config.ReadIntValue(section, "jpgQ", 90);
 
-            // Page counts come from Ghostscript; a file it can't read gets 0 pages and is skipped.
+            // Page counts come from Ghostscript; a file it can't read, or an image that can't be read,
+            // gets 0 pages and is skipped.
             total = 0;
             int separators = 0;
             foreach (lista l in docs)
@@ -88,6 +89,9 @@ namespace PDF_Printer3
                         n = r.PageCount;
                         r.Close();
                     }
+                    else
+                        using (Image img = PROCKI.ImageFromFile(l.file))
+                            if (img == null) throw new IOException("Nie można odczytać obrazu " + l.file);
                     txt = n.ToString();
                 }
                 catch (Exception ex)
@@ -185,9 +189,10 @@ namespace PDF_Printer3
         private void zapisz(string pdf)
         {
             // The pages go to the temp folder under names that sort in print order; job.bat picks
-            // them up with a wildcard.
-            FormMain.clearTEMPS();
+            // them up with a wildcard, so only what that wildcard matches is cleared first (the
+            // previewed TMP.PDF stays).
             string folder = PROCKI.addFolderSeparator(FormMain.TMPfolder);
+            foreach (string f in Directory.GetFiles(folder, isJpg ? "*.jpg" : "*.png")) File.Delete(f);
             int width = total.ToString().Length;
             while (!stop && pageSource.MoveNext())
             {

@@ -295,6 +295,7 @@ namespace PDF_Printer3
             {
                 Log.AddException(ex);
             }
+            listStatus();
             listView1.Enabled = true;
             label5.Visible = false;
         }
@@ -488,6 +489,7 @@ namespace PDF_Printer3
             {
                 Log.AddException(ex);
             }
+            listStatus();
             panel1.Visible = false;
             listView1.Enabled = true;
             label5.Visible = false;
@@ -766,6 +768,7 @@ namespace PDF_Printer3
         private void listView1_DragDrop(object sender, DragEventArgs e)
         {
             string[] s = (string[])e.Data.GetData(DataFormats.FileDrop);
+            ignoreAll = addAll = doConvertReplaceAll = false;
 
             foreach (string file in s)
             {
@@ -828,9 +831,10 @@ namespace PDF_Printer3
         /// <summary>
         /// Decides whether inactive stamps are drawn on this page. For a PDF, "first" applies to
         /// page 1 and "last" to the page equal to the binding count. The binding holds one entry
-        /// per page. A single image is both first and last, so either box applies.
+        /// per page. A single image is both first and last, so either box applies. page is the
+        /// rendered page; 0 means the previewed one.
         /// </summary>
-        private Image render(Image image, int mmW, int mmH, int resDpi, bool HQ, bool parity)
+        private Image render(Image image, int mmW, int mmH, int resDpi, bool HQ, bool parity, int page = 0)
         {
             bool addIn = checkBoxStempelAddInactive.Checked;
             bool hide = checkBoxHideActive.Checked;
@@ -838,7 +842,7 @@ namespace PDF_Printer3
             {
                 if (ext == "PDF")
                 {
-                    int pg = (int)bindingSource1.Current;
+                    int pg = page > 0 ? page : (int)bindingSource1.Current;
                     if (checkBoxStempelFirst.Checked && pg < 2)
                         addIn = true;
 

@@ -168,7 +168,7 @@ namespace PDF_Printer3
                             string fname = PROCKI.addFolderSeparator(System.IO.Path.GetDirectoryName(fsave)) + System.IO.Path.GetFileNameWithoutExtension(fsave);
                             for (int p = 1; p <= rasterizer.PageCount; p++)
                             {
-                                Image obr = render(getPage(FILE, File1, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
+                                Image obr = render(getPage(FILE, File1, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
                                 string lr = p.ToString();
                                 // Left-pads the page number with zeros to the width of the page
                                 // count. With 123 pages, page 7 becomes "007", so the files sort
@@ -459,7 +459,7 @@ namespace PDF_Printer3
                             string tmpFolder = PROCKI.addFolderSeparator(TMPfolder);
                             for (int p = 1; p <= rasterizer.PageCount; p++)
                             {
-                                Image obr = render(getPage(tmpFolder + "TMP.PDF", tmpFolder + "TMP.PNG", dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
+                                Image obr = render(getPage(tmpFolder + "TMP.PDF", tmpFolder + "TMP.PNG", dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
 
                                 string lr = p.ToString();
                                 // The zero padding keeps the pages in order when the batch job

@@ -237,6 +237,16 @@ namespace PDF_Printer3
             new FILES.checkListFiles(this).ShowDialog();
         }
 
+        /// <summary>
+        /// Ctrl+Up/Down/Home/End go straight to listView1_KeyDown. Mono's list would first move the selection with
+        /// them, and the selection change (listView1_Click) sets inList, so KeyDown would move nothing.
+        /// </summary>
+        private void listView1_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            if (e.Control && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Home || e.KeyCode == Keys.End))
+                e.IsInputKey = true;
+        }
+
         #endregion
 
         #region podgląd
@@ -286,6 +296,20 @@ namespace PDF_Printer3
             mainCheckBoxesSet = false;
             labelPreviewLoading.Visible = false;
             inList = false;
+        }
+
+        /// <summary>A page number typed into the navigator is applied on Enter (Mono's BindingNavigator ignores it).</summary>
+        private void bindingNavigatorPositionItem_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter) bindingNavigatorPositionItem_Leave(sender, e);
+        }
+
+        /// <summary>Shows the typed page, kept within 1..page count; the box then shows the current page.</summary>
+        private void bindingNavigatorPositionItem_Leave(object sender, EventArgs e)
+        {
+            if (bindingSource1.Count > 0 && int.TryParse(bindingNavigatorPositionItem.Text, out int p))
+                bindingSource1.Position = Math.Max(1, Math.Min(p, bindingSource1.Count)) - 1;
+            bindingNavigatorPositionItem.Text = (bindingSource1.Position + 1).ToString();
         }
 
         /// <summary>Renders the current page again: a PDF page through bindingSource1_PositionChanged, an image from its file.</summary>
@@ -394,7 +418,10 @@ namespace PDF_Printer3
             Config.WriteValue(section, "dymkiPodpowiedzi", toolTip1.Active);
         }
 
-        /// <summary>The size (the item's Tag) is stored where ADMIN.FontSizes.LOAD reads it at the next start.</summary>
+        /// <summary>
+        /// The size (the item's Tag) is stored where ADMIN.FontSizes.LOAD reads it at the next start. The box size is
+        /// left to Form1_Load's rule (11 with large fonts, else the text size).
+        /// </summary>
         private void wielkośćCzcionekToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
@@ -404,7 +431,6 @@ namespace PDF_Printer3
             Config.WriteValue("FontSizes", "textFontSize", size);
             Config.WriteValue("FontSizes", "gridFontSize", size);
             Config.WriteValue("FontSizes", "buttonFontSize", size);
-            Config.WriteValue("FontSizes", "boxFontSize", size);
             Config.WriteConfig();
             MessageBox.Show("Nowa wielkość czcionek zostanie użyta po ponownym uruchomieniu programu.", "Wielkość czcionek", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }

@@ -953,6 +953,7 @@ namespace PDF_Printer3
             this.listView1.DragDrop += new DragEventHandler(this.listView1_DragDrop);
             this.listView1.DragEnter += new DragEventHandler(this.listView1_DragEnter);
             this.listView1.KeyDown += new KeyEventHandler(this.listView1_KeyDown);
+            this.listView1.PreviewKeyDown += new PreviewKeyDownEventHandler(this.listView1_PreviewKeyDown);
             this.listView1.Resize += new System.EventHandler(this.listView1_Resize);
             this.toolTip1.SetToolTip(this.listView1, "Lista plików do wydruku. Pliki i foldery można przeciągnąć na listę.\r\nDrukowane są zaznaczone (zaptaszkowane) pliki.");
             // 
@@ -1062,6 +1063,8 @@ namespace PDF_Printer3
             this.bindingNavigatorPositionItem.Size = new Size(50, 23);
             this.bindingNavigatorPositionItem.Text = "0";
             this.bindingNavigatorPositionItem.ToolTipText = "Bieżąca strona";
+            this.bindingNavigatorPositionItem.KeyDown += new KeyEventHandler(this.bindingNavigatorPositionItem_KeyDown);
+            this.bindingNavigatorPositionItem.Leave += new System.EventHandler(this.bindingNavigatorPositionItem_Leave);
             // 
             // bindingNavigatorCountItem
             // 

@@ -381,6 +381,7 @@ namespace PDF_Printer3
 				// list restore starts.
 				Application.DoEvents();
 				loadDefList();
+				listStatus();
 			}
 			toolTip1.Active = ADMIN.Config.ReadBoolValue(section, "dymkiPodpowiedzi", true);
 			wyświetlajDymkiPodowiedziToolStripMenuItem.Checked = toolTip1.Active;

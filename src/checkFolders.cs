@@ -24,10 +24,10 @@ namespace PDF_Printer3
         {
             String Path = FormMain.TMPfolder;
             bool ret = false;
-            // Spaces and a leading separator are rejected for the temporary folder, but not for
-            // the program folder.
+            // Spaces and a network path (\\server or //server) are rejected for the temporary
+            // folder, but not for the program folder. A rooted Unix path is a local folder.
             if (Path.IndexOf(" ") > -1) ret = true;
-            if (Path.StartsWith("\\") || Path.StartsWith("/")) ret = true;
+            if (Path.StartsWith("\\\\") || Path.StartsWith("//")) ret = true;
             if (!ret)
             {
                 Path = ADMIN.PROCKI.removeAllSpaces(ADMIN.PROCKI.removeAllSlashes(ADMIN.PROCKI.removeAllBackSlashes(Path))).Replace(":", "").Replace("_", "");

@@ -175,4 +175,32 @@ public class FormMainTests
             Assert.Equal(ImageFormat.Png, png.RawFormat);
         TestApp.Close(f);
     }
+
+    [Fact]
+    public void AllPagesExportPutsFirstPageInactiveStampOnPageOneOnly()
+    {
+        string d = TestApp.Dir("export-all");
+        string pdf = TestApp.MakePdf(Path.Combine(d, "doc.pdf"), 3);
+        FormMain f = TestApp.Start();
+        ADMIN.Config.WriteValue(FormMain.section, "dpi", 30);
+        stempel.stempelList = new List<stempelListElement> { new stempelListElement {
+            stempelFileName = TestApp.MakeImage(Path.Combine(d, "stamp.png"), 200, 100), adText = false, isActive = false } };
+        Assert.True(stempel.renderStemple());
+        Drop(f, pdf);
+        Select(f, 0);
+        TestApp.Get<CheckBox>(f, "checkBoxStempelFirst").Checked = true;
+        var dlg = TestApp.Get<SaveFileDialog>(f, "saveFileDialog1");
+        dlg.AddExtension = false;
+        // Whichever page is previewed, only page 1 gets the inactive stamp (top right, above the page's text).
+        foreach (int previewed in new[] { 2, 1 })
+        {
+            TestApp.Get<BindingSource>(f, "bindingSource1").Position = previewed - 1;
+            AnswerFileDialog(dlg, Path.Combine(d, "p" + previewed + "_"));
+            TestApp.Call(f, "stronyDoPNG_JPG", false);
+            for (int p = 1; p <= 3; p++)
+                using (var page = new Bitmap(Path.Combine(d, "p" + previewed + "_" + p + ".png")))
+                    Assert.Equal(p == 1, StempelTests.InkColumns(page).max >= 0);
+        }
+        TestApp.Close(f);
+    }
 }

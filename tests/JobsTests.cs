@@ -44,30 +44,49 @@ public class JobsTests
     }
 
     [Fact]
-    public void CheckFilesPutsGoodPdfOnOkListAndJunkOnErrorList()
+    public void CheckFilesOffersPrintingForGoodPdfAndPutsJunkOnErrorList()
     {
         string dir = TestApp.Dir("check");
         string good = TestApp.MakePdf(Path.Combine(dir, "dobry.pdf"), 2), bad = Path.Combine(dir, "zly.pdf");
         File.WriteAllText(bad, "to nie jest PDF, tylko śmieci");
         FormMain f = TestApp.Start();
+        // Stamps on, as KonfigDruku stores them (with stamps off the check ends with a warning).
+        ADMIN.Config.WriteValue(FormMain.section, "useStempel", true);
         TestApp.Call(f, "addToList", good, false);
-        TestApp.Call(f, "addToList", bad, false);
         List<string> ok = null, err = null, seen = new List<string>();
-        TestApp.Answer<checkListFiles>(c =>
+        string log = null;
+        bool print = false;
+        void check()
         {
-            var t = AnswerAll(seen);
-            Click(c, "buttonStart");
-            t.Dispose();
-            ok = TestApp.Get<List<string>>(c, "okList").ToList();
-            err = TestApp.Get<List<string>>(c, "errorList").ToList();
-            c.Close();
-        });
-        TestApp.Call(f, "sprawdzanieToolStripMenuItem_Click", f, EventArgs.Empty);
+            TestApp.Answer<checkListFiles>(c =>
+            {
+                var t = AnswerAll(seen);
+                Click(c, "buttonStart");
+                t.Dispose();
+                ok = TestApp.Get<List<string>>(c, "okList").ToList();
+                err = TestApp.Get<List<string>>(c, "errorList").ToList();
+                log = TestApp.Get<TextBox>(c, "textBox1").Text;
+                print = TestApp.Get<Button>(c, "buttonPrint").Visible;
+                c.Close();
+            });
+            TestApp.Call(f, "sprawdzanieToolStripMenuItem_Click", f, EventArgs.Empty);
+        }
+
+        // The default temp folder (a local /tmp path) passes the folder check: nothing is asked.
+        check();
+        Assert.Empty(seen);
+        Assert.Empty(err);
+        Assert.Contains("Można drukować", log);
+        Assert.True(print);
+
+        TestApp.Call(f, "addToList", bad, false);
+        check();
         Assert.Single(ok);
         Assert.Contains("dobry.pdf", ok[0]);
         Assert.Contains("1:ok,2:ok", ok[0]);
         Assert.Contains(err, x => x.Contains("zly.pdf"));
         Assert.DoesNotContain(err, x => x.Contains("dobry.pdf"));
+        Assert.False(print);
         TestApp.Close(f);
     }
 

@@ -78,7 +78,7 @@ public class StempelTests
     }
 
     /// <summary>Columns of the top quarter of the page holding non-white pixels (the DEMO text lies lower).</summary>
-    static (int min, int max) InkColumns(Bitmap b)
+    internal static (int min, int max) InkColumns(Bitmap b)
     {
         int min = int.MaxValue, max = -1;
         for (int x = 0; x < b.Width; x++)
@@ -88,6 +88,18 @@ public class StempelTests
                 if (c.R < 240 || c.G < 240 || c.B < 240) { min = Math.Min(min, x); max = Math.Max(max, x); break; }
             }
         return (min, max);
+    }
+
+    [Fact]
+    public void DefaultStampTextIs18PointBoldUnderThePolishCulture()
+    {
+        // FontConverter reads "Arial; 18pt; style=Bold" with the culture's list separator: the program runs under
+        // pl-PL (README, .ci/run); under the invariant culture this gives 8 pt regular.
+        using (Font font = stempelek.fontFromString(new stempelListElement().textFont))
+        {
+            Assert.Equal(18, font.Size);
+            Assert.True(font.Bold);
+        }
     }
 
     [Fact]

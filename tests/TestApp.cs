@@ -26,13 +26,9 @@ static class TestApp
         if (Directory.Exists(cfg)) Directory.Delete(cfg, true);
         File.Delete(Path.Combine(ADMIN.PROCKI.exePath, "listState.lst"));
         ADMIN.Config.FileName = "CONFIGS\\Config_PdfPrinter3.ini";
-        // The agreement as the user accepted it before (Licencja keeps it in this section and key), and the
-        // temp-folder warning (any path starting with '/' is reported) answered "Nie i nie pytaj ponownie.".
+        // The agreement as the user accepted it before (Licencja keeps it in this section and key).
         ADMIN.Config.WriteValue("UmowaLicencyjna", "PDF Printer_1", true);
         FormMain.section = "PdfPrinter3";
-        string machine = ADMIN.Config.machine(FormMain.section);
-        ADMIN.Config.WriteValue(machine, "allowTempToBadFolder", true);
-        ADMIN.Config.WriteValue(machine, "allowTempToBadFolderString", ADMIN.PROCKI.addFolderSeparator(ADMIN.PROCKI.tempPath) + "TEMPS");
         ADMIN.Config.WriteConfig();
         var f = new FormMain();
         f.Show();
