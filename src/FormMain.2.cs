@@ -410,24 +410,29 @@ namespace PDF_Printer3
             label2.Text = "Proszę czekać\r\nKonwertuję plik\r\n"+fn+docExt+"\r\n do PDF ...";
             showPanel1();
             showLabelkonwersja();
+            // The converter writes name.pdf into its working folder: the temp folder, so that a PDF of
+            // the same name beside the document is neither overwritten nor taken as the output.
+            string tmp = PROCKI.addFolderSeparator(TMPfolderGlobal);
+            File.Delete(tmp + fn + ".pdf");
             ProcessStartInfo p = new ProcessStartInfo(librePath, libreParams+" \""+path+"\"");
             p.RedirectStandardOutput = true;
             p.UseShellExecute = false;
             p.CreateNoWindow = true;
-            p.WorkingDirectory = ff;
+            p.WorkingDirectory = tmp;
             Process pr = new Process() { StartInfo = p };
             pr.Start();
             // Waits on the UI thread; the window does not respond until the conversion finishes.
             pr.WaitForExit();
+            pr.Dispose();
             ff = PROCKI.addFolderSeparator(ff);
 
             label2.Text = r1;
             panel1.Visible = false;
-            // The output name.pdf is renamed to keep the original extension, e.g. "raport.docx"
-            // becomes "raport.pdf" and then "raport.docx.pdf". A PDF with the same base name in
-            // the folder is not overwritten.
+            // The output name.pdf is moved beside the document under a name that keeps the original
+            // extension, e.g. "raport.docx" becomes "raport.pdf" and then "raport.docx.pdf". A PDF
+            // with the same base name in the folder is not overwritten.
             string ppl = ff + fn + docExt + ".pdf";
-            string fpl2 = ff + fn + ".pdf";
+            string fpl2 = tmp + fn + ".pdf";
 
             if (File.Exists(fpl2))
             {
@@ -446,10 +451,10 @@ namespace PDF_Printer3
                             doConvertReplaceAll = true;
                         }
 
-                        // Answering no keeps the existing file and returns the unrenamed output
-                        // instead.
+                        // Answering no keeps the existing file and returns it in place of the new
+                        // output.
                         if (q == FastQuestionResult.RESULT3)
-                            return fpl2;
+                            return ppl;
                     }
                 }
 
@@ -504,13 +509,17 @@ namespace PDF_Printer3
                     foreach (string s2 in pdfiles)
                     {
                         // An abort ends only this extension's pass. The other extensions and
-                        // subfolders are still scanned.
-                        if (!addToList(s2, PDF))
-                            return;
+                        // subfolders are still scanned. A file that fails is logged and skipped.
+                        try
+                        {
+                            if (!addToList(s2, PDF))
+                                return;
+                        }
+                        catch (Exception ex) { Log.AddException(ex); }
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { Log.AddException(ex); }
         }
         private void zFolderu(string selectedPath)
         {
@@ -919,8 +928,10 @@ namespace PDF_Printer3
                         {
                             // Preview is at 96 dpi. On a double-sided preview, even pages are
                             // passed as back sides.
-                            pictureBox1.Image = render(PROCKI.ImageTo32Bit(rasterizer.GetPage(96, page), PixelFormat.Format32bppArgb, false),
+                            Image old = pictureBox1.Image;
+                            pictureBox1.Image = render(PROCKI.ImageTo32Bit(rasterizer.GetPage(96, page), PixelFormat.Format32bppArgb, true),
                                 stempel.mmW, stempel.mmH, 96, false, previewIsDoubleSide && page%2==0);
+                            if (old != null) old.Dispose();
                         }
                     }
                 }

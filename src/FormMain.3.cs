@@ -168,7 +168,8 @@ namespace PDF_Printer3
                             string fname = PROCKI.addFolderSeparator(System.IO.Path.GetDirectoryName(fsave)) + System.IO.Path.GetFileNameWithoutExtension(fsave);
                             for (int p = 1; p <= rasterizer.PageCount; p++)
                             {
-                                Image obr = render(getPage(FILE, File1, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
+                                Image page = getPage(FILE, File1, dpi, p);
+                                Image obr = render(page, stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
                                 string lr = p.ToString();
                                 // Left-pads the page number with zeros to the width of the page
                                 // count. With 123 pages, page 7 becomes "007", so the files sort
@@ -181,6 +182,8 @@ namespace PDF_Printer3
                                 }
                                 else
                                     PROCKI.SaveImageAsPNG(obr, fname + lr + ".png");
+                                page.Dispose();
+                                obr.Dispose();
                             }
                             PROCKI.ShowInExplorer(System.IO.Path.GetDirectoryName(fsave),false,true);
                         }
@@ -306,7 +309,7 @@ namespace PDF_Printer3
             }
             // Blocks until the batch exits, so the output PDF exists before the caller shows it in
             // Explorer.
-            System.Diagnostics.Process.Start(jobBAT).WaitForExit();
+            using (System.Diagnostics.Process pr = System.Diagnostics.Process.Start(jobBAT)) pr.WaitForExit();
         }
 
         private void showPanel1()
@@ -459,7 +462,8 @@ namespace PDF_Printer3
                             string tmpFolder = PROCKI.addFolderSeparator(TMPfolder);
                             for (int p = 1; p <= rasterizer.PageCount; p++)
                             {
-                                Image obr = render(getPage(tmpFolder + "TMP.PDF", tmpFolder + "TMP.PNG", dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
+                                Image page = getPage(tmpFolder + "TMP.PDF", tmpFolder + "TMP.PNG", dpi, p);
+                                Image obr = render(page, stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
 
                                 string lr = p.ToString();
                                 // The zero padding keeps the pages in order when the batch job
@@ -471,6 +475,8 @@ namespace PDF_Printer3
                                     PROCKI.SaveImageAsJPEG(obr, fname + lr + ".jpg", q);
                                 else
                                     PROCKI.SaveImageAsPNG(obr, fname + lr + ".png");
+                                page.Dispose();
+                                obr.Dispose();
                             }
                             joinPagesToPDF(TMPfolder, isJpg, fsave);
                             PROCKI.ShowInExplorer(fsave,true,false);
@@ -527,11 +533,13 @@ namespace PDF_Printer3
             {
                 new DrukStempla().ShowDialog();
             }
-            catch
+            catch (Exception ex)
             {
+                ADMIN.Log.AddException(ex);
+                ADMIN.MessageBox.ShowError(ex);
             }
             // Temp files are cleared both before and after the stamp printing dialog. Errors from
-            // that dialog are ignored.
+            // that dialog are logged and shown.
             clearTEMPS();
         }
 
@@ -683,7 +691,11 @@ namespace PDF_Printer3
                         System.Diagnostics.Process.Start("https://github.com/ArtifexSoftware/ghostpdl-downloads/releases/download/gs926/" + gex);
 
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    ADMIN.Log.AddException(ex);
+                    ADMIN.MessageBox.ShowError(ex);
+                }
             }
             else
             {
@@ -855,10 +867,10 @@ namespace PDF_Printer3
         {
             if (!jestNaLiscie(fileName))
             {
-                // Once six names are held, the one at index 0 is dropped before the new name is
-                // appended, so the new name fills one of the six menu slots.
-                if (lastListFiles.Count >= 6) lastListFiles.RemoveAt(0);
-                lastListFiles.Add(fileName);
+                // Index 0 is the most recent name, as jestNaLiscie keeps it. Once six names are held,
+                // the last (oldest) is dropped and the new name goes to the front.
+                if (lastListFiles.Count >= 6) lastListFiles.RemoveAt(lastListFiles.Count - 1);
+                lastListFiles.Insert(0, fileName);
             }
             saveMenuList();
             fillMenuList();

@@ -234,7 +234,7 @@ namespace PDF_Printer3
 
         private void sprawdzanieToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new FILES.checkListFiles(this).ShowDialog();
+            using (var check = new FILES.checkListFiles(this)) check.ShowDialog();
         }
 
         /// <summary>

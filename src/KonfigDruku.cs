@@ -199,8 +199,8 @@ namespace PDF_Printer3
                     }
             }
             // IndexOf gives -1 when the saved printer is no longer installed. The check below then
-            // falls back to the first entry.
-            if (!ADMIN.PRINT.printer.drukarka_default)
+            // falls back to the first entry. Without a saved name the default chosen above stays.
+            if (!ADMIN.PRINT.printer.drukarka_default && !String.IsNullOrEmpty(ADMIN.PRINT.printer.drukarka_nazwa))
                 comboBox1.SelectedIndex = comboBox1.Items.IndexOf(ADMIN.PRINT.printer.drukarka_nazwa);
 
 
@@ -382,8 +382,9 @@ namespace PDF_Printer3
 
             if (checkBox7.Checked)
             {
-                // Gives -1 (no selection) if the default printer is not in the list.
+                // Falls back to the first entry, as on load, if the default printer is not in the list.
                 comboBox1.SelectedIndex = comboBox1.Items.IndexOf(strDefaultPrinter);
+                if (comboBox1.SelectedIndex < 0) comboBox1.SelectedIndex = 0;
             }
         }
 
@@ -434,7 +435,8 @@ namespace PDF_Printer3
 
                     if (!checkBox4.Checked)//rysuj zwykły
                     {
-                        g.DrawString(textBox6.Text, myFont, Brushes.Black, x, y);
+                        using (Brush textBrush = new SolidBrush(fillColor))
+                            g.DrawString(textBox6.Text, myFont, textBrush, x, y);
                     }
                     else //rysuj obrysowany
                     {
@@ -450,9 +452,12 @@ namespace PDF_Printer3
                         // outline and only the outer half shows.
                         g.DrawPath(pen, gp);
                         g.FillPath(br, gp);
+                        gp.Dispose(); pen.Dispose(); br.Dispose();
                     }
 
                     g.Dispose();
+                    // The clone of the previous redraw is released; the loaded image itself is kept.
+                    if (pictureBox1.Image != null && pictureBox1.Image != img) pictureBox1.Image.Dispose();
                     pictureBox1.Image = im;
 
                 }
@@ -511,6 +516,7 @@ namespace PDF_Printer3
 
         private void Button3_Click(object sender, EventArgs e)
         {
+            if (pictureBox1.Image == null) { MessageBox.ShowWarning("Brak obrazu stempla do zapisania."); return; }
             saveFileDialog1.FileName = ADMIN.Config.ReadValue(section, "saveStempel", "");
             saveFileDialog1.Filter = "*.png|*.png";
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
@@ -686,7 +692,8 @@ namespace PDF_Printer3
                 }
                 else
                 {
-                    // With no file, only a placeholder is shown. img is left as it was.
+                    // With no file, only a placeholder is shown and no stamp image is kept.
+                    img = null;
                     pictureBox1.Image = (Image)Resources.no_image_av;
                 }
             }
@@ -818,6 +825,7 @@ namespace PDF_Printer3
                 stempelListElement ste = stempel.stempelList[listBox1.SelectedIndex];
                 stempel.stempelList.Add(new stempelListElement());
                 stempelListElement stem = stempel.stempelList[stempel.stempelList.Count - 1];
+                stem.isActive = ste.isActive;
                 stem.adStroke = ste.adStroke;
                 stem.adText = ste.adText;
                 stem.margPionowy = ste.margPionowy;

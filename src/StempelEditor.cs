@@ -266,7 +266,6 @@ namespace PDF_Printer3
             s.addOutline = checkBoxObrys.Checked;
             s.stroke = (int)numericStroke.Value;
             stm.insertOrUpdate(s);
-            stm.isDirty = true;
             fillList(s.ID);
             odswiezPodglad();
         }

@@ -85,13 +85,17 @@ public class DialogTests
         Assert.Equal(new[] { "a.pdf" }, Items(f).Select(l => Path.GetFileName(l.file)));
 
         TestApp.Get<ListView>(f, "listView1").Items.Clear();
+        // The user's own notatka.pdf beside the document is neither overwritten nor taken as the output.
+        string own = TestApp.MakePdf(Path.Combine(dir, "notatka.pdf"), 3);
         SetOptions(f, true, "/usr/bin/soffice");
         Assert.True(TestApp.Get<bool>(f, "useDOCS"));
         TestApp.Call(f, "zFolderu", dir);
         // The converted notatka.rtf.pdf comes first; the *.pdf pass skips it as the document's output.
-        Assert.Equal(new[] { "notatka.rtf.pdf", "a.pdf" }, Items(f).Select(l => Path.GetFileName(l.file)));
+        Assert.Equal("notatka.rtf.pdf", Path.GetFileName(Items(f)[0].file));
+        Assert.Equal(new[] { "a.pdf", "notatka.pdf" }, Items(f).Skip(1).Select(l => Path.GetFileName(l.file)).OrderBy(n => n));
         Assert.True(Items(f)[0].isDOC);
         Assert.Equal(1, TestApp.PdfPages(rtf + ".pdf"));
+        Assert.Equal(3, TestApp.PdfPages(own));
         TestApp.Close(f);
     }
 }

@@ -22,7 +22,7 @@ public class FormMainTests
     }
 
     /// <summary>Answers a file dialog (Mono's own form) with the given name, as typed by the user.</summary>
-    static void AnswerFileDialog(FileDialog d, string name)
+    internal static Timer AnswerFileDialog(FileDialog d, string name)
     {
         var t = new Timer { Interval = 100 };
         t.Tick += (s, e) =>
@@ -34,6 +34,7 @@ public class FormMainTests
             ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(d)).PerformClick();
         };
         t.Start();
+        return t;
     }
 
     static void Select(FormMain f, int i)

@@ -122,18 +122,35 @@ public class JobsTests
         int stamps = stempel.stempelList.Count;
         Assert.Equal(1, stamps);
         bool stayedOpen = false;
+        Exception error = null;
+        var seen = new List<string>();
         TestApp.Answer<KonfigDruku>(k =>
         {
             // The stamp list is on the second tab: the user switches to it, adds, and back for the DPI.
             var tabs = TestApp.Get<TabControl>(k, "tabControl1");
             tabs.SelectedIndex = 1;
             Click(k, "button15");
+            // The new entry without an image file, shown on the page, has no stamp image to save as PNG.
+            TestApp.Get<ListBox>(k, "listBox1").SelectedIndex = stamps;
+            var file = TestApp.Get<TextBox>(k, "textBox1");
+            string stampFile = file.Text;
+            file.Text = "";
+            TestApp.Answer<Podgląd_stempli>(p => p.Close());
+            Click(k, "button9");
+            var save = FormMainTests.AnswerFileDialog(TestApp.Get<SaveFileDialog>(k, "saveFileDialog1"), Path.Combine(TestApp.Dir("png"), "stempel.png"));
+            var t = AnswerAll(seen);
+            try { Click(k, "button3"); } catch (Exception e) { error = e; }
+            t.Dispose();
+            save.Dispose();
+            file.Text = stampFile;
             tabs.SelectedIndex = 0;
             TestApp.Get<NumericUpDown>(k, "numericUpDownDPI").Value = 250;
             Click(k, "buttonOK");
             if (k.Visible) { stayedOpen = true; k.Close(); }
         });
         TestApp.Call(f, "stempelToolStripMenuItem_Click", f, EventArgs.Empty);
+        Assert.Null(error);
+        Assert.Equal(new[] { "Uwaga" }, seen);
         Assert.False(stayedOpen);
         Assert.Equal(250, ADMIN.Config.ReadIntValue(FormMain.section, "dpi", 0));
         Assert.Equal(stamps + 1, stempel.stempelList.Count);

@@ -109,12 +109,20 @@ public class StempelTests
         var old = (stempel.stempelList, stempel.useStempel, stempel.mmW, stempel.mmH);
         try
         {
-            stempel.stempelList = new List<stempelListElement> {
-                new stempelListElement { stempelFileName = png, stempelLocation = StempelLocation.topRight, adText = false } };
+            // A plain red text, and a horizontal margin of 0 beside a vertical one of 40.
+            stempel.stempelList = new List<stempelListElement> { new stempelListElement { stempelFileName = png,
+                stempelLocation = StempelLocation.topRight, text = "ODEBRANO", adStroke = false, textColor = Color.Red.ToArgb(),
+                margPoziomy = 0, margPionowy = 40 } };
             stempel.useStempel = true;
             stempel.mmW = 190;
             stempel.mmH = 277;
             Assert.True(stempel.renderStemple());
+            var stamp = (Bitmap)stempel.stempelImageList[0];
+            bool red = false;
+            for (int x = 0; x < stamp.Width && !red; x++)
+                for (int y = 0; y < stamp.Height && !red; y++)
+                    red = stamp.GetPixel(x, y).R > 200 && stamp.GetPixel(x, y).G < 60;
+            Assert.True(red, "the text is drawn in its colour");
 
             var f = new Podgląd_stempli();
             f.Show();
@@ -123,7 +131,7 @@ public class StempelTests
             var page = (Bitmap)pb.Image;
             Assert.True(page.Height > page.Width);
             var ink = InkColumns(page);
-            Assert.True(ink.max >= 0 && ink.min > page.Width / 2, "stamp at the right: " + ink);
+            Assert.True(ink.min > page.Width / 2 && ink.max >= page.Width - 2, "stamp at the right edge: " + ink);
 
             TestApp.Get<CheckBox>(f, "checkBoxParzysta").Checked = true;
             page = (Bitmap)pb.Image;

@@ -141,6 +141,9 @@ public class checkListFiles : Form
 		{
 			buttonCancel.Text = "Stop";
 			textBox1.Text = "";
+			okList.Clear();
+			warningList.Clear();
+			errorList.Clear();
 			Add("Rozpoczynam ...");
 			Add("Sprawdzam foldery");
 			bool ok = true;
@@ -229,8 +232,8 @@ public class checkListFiles : Form
 				warningList.Add("Stempe s\u0105 wy\u0142\u0105czone");
 			}
 			Application.DoEvents();
-			// Only filesList is rebuilt here. The OK, warning and error lists keep the entries
-			// from earlier runs in this window.
+			// filesList is rebuilt here; the OK, warning and error lists were cleared at the start
+			// of this run.
 			filesList.Clear();
 			foreach (ListViewItem item in m.listView1.Items)
 			{
@@ -250,6 +253,7 @@ public class checkListFiles : Form
 		}
 		catch (Exception ex)
 		{
+			isBusy = false;
 			Add("Wystapi\u0142 b\u0142\u0105d:");
 			Add(ex.Message);
 			Log.AddException(ex);
@@ -340,6 +344,7 @@ public class checkListFiles : Form
 												Application.DoEvents();
 												if (cancelled)
 												{
+													rasterizer.Close();
 													backgroundWorker1_RunWorkerCompleted(null, null);
 													return;
 												}
@@ -351,6 +356,7 @@ public class checkListFiles : Form
 													Image page = rasterizer.GetPage(96, k);
 													if (page != null)
 													{
+														page.Dispose();
 														result = result + k + ":ok,";
 													}
 													else
@@ -437,6 +443,7 @@ public class checkListFiles : Form
 										entry = entry + "\r\n" + result;
 										okList.Add(entry);
 									}
+									image.Dispose();
 								}
 							}
 						}
@@ -571,6 +578,10 @@ public class checkListFiles : Form
 		if (disposing && components != null)
 		{
 			components.Dispose();
+		}
+		if (disposing)
+		{
+			rasterizer.Dispose();
 		}
 		base.Dispose(disposing);
 	}

@@ -47,6 +47,7 @@ namespace PDF_Printer3.STEMPLE
                 elementy[iid]._foreColor = s._foreColor;
                 elementy[iid]._outlineColor = s._outlineColor;
                 elementy[iid]._font = s._font;
+                isDirty = true;
             }
 
             enumerateList();

@@ -201,18 +201,22 @@ namespace PDF_Printer3.STEMPLE
                             }
 
                             if (!stp.adStroke)
-                                g.DrawString(stp.text, fnt, Brushes.Black, x, y);
+                                using (var textBrush = new SolidBrush(Color.FromArgb(stp.textColor)))
+                                    g.DrawString(stp.text, fnt, textBrush, x, y);
                             else
                             {
                                 var GP = new GraphicsPath();
-                                GP.AddString(stp.text, fnt.FontFamily, (int)fnt.Style, g.DpiY * fnt.Size / 72, new Point(x, y), new StringFormat());
+                                var format = new StringFormat();
+                                GP.AddString(stp.text, fnt.FontFamily, (int)fnt.Style, g.DpiY * fnt.Size / 72, new Point(x, y), format);
                                 var pen = new Pen(Color.FromArgb(stp.textOutlineColor), stp.strokeSize);
                                 pen.LineJoin = LineJoin.Round;
                                 var brush = new SolidBrush(Color.FromArgb(stp.textColor));
 
                                 g.DrawPath(pen, GP);
                                 g.FillPath(brush, GP);
+                                GP.Dispose(); format.Dispose(); pen.Dispose(); brush.Dispose();
                             }
+                            fnt.Dispose();
                             g.Dispose();
                         }
                         stempelImageList.Add(imStp);
@@ -432,6 +436,7 @@ namespace PDF_Printer3.STEMPLE
                         // The width and height are passed swapped because the rotated stamp has
                         // swapped dimensions.
                         g.DrawImage(stemp, posX, posY, Y, X);
+                        stemp.Dispose();
                     }
                     
                 }
@@ -512,9 +517,8 @@ namespace PDF_Printer3.STEMPLE
                             case StempelLocation.topRight:
                             case StempelLocation.middleRight:
                             case StempelLocation.bottomRight:
-                                // Right-side positions use the vertical margin as the gap from the
-                                // right edge, and left-side ones use the horizontal margin.
-                                posX = (int)(W - X - margT);
+                                // Both sides use the horizontal margin as the gap from their edge.
+                                posX = (int)(W - X - margL);
                                 break;
                             case StempelLocation.topCenter:
                             case StempelLocation.middleCenter:

@@ -57,24 +57,29 @@ namespace PDF_Printer3.STEMPLE
                     }
 
 
+                    var fill = new SolidBrush(fc);
                     if (!stempelek.addOutline)
                     {
-                        g.DrawString(stempelek.text, font, new SolidBrush(fc), x, y);
+                        g.DrawString(stempelek.text, font, fill, x, y);
                     }
                     else
                     {
                         var grPath = new GraphicsPath();
+                        var format = new StringFormat();
                         // AddString takes the em size in world units, not points, so the point
                         // size is scaled by DPI: 18 pt at 96 DPI gives 24.
-                        grPath.AddString(stempelek.text, font.FontFamily, (int)font.Style, g.DpiY * font.Size / 72, new Point(x, y), new StringFormat());
+                        grPath.AddString(stempelek.text, font.FontFamily, (int)font.Style, g.DpiY * font.Size / 72, new Point(x, y), format);
                         Pen pen = new Pen(oc, stempelek.stroke);
                         pen.LineJoin = LineJoin.Round;
 
                         // The outline is stroked first and the fill painted over it, so only the
                         // outer half of the pen width shows outside the glyphs.
                         g.DrawPath(pen, grPath);
-                        g.FillPath(new SolidBrush(fc), grPath);
+                        g.FillPath(fill, grPath);
+                        grPath.Dispose(); format.Dispose(); pen.Dispose();
                     }
+                    fill.Dispose();
+                    font.Dispose();
                 }
             }
 

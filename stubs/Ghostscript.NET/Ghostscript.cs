@@ -116,7 +116,7 @@ namespace Ghostscript.NET.Processor { internal static class NamespaceMarker { } 
 
 namespace Ghostscript.NET.Rasterizer
 {
-    public class GhostscriptRasterizer
+    public class GhostscriptRasterizer : IDisposable
     {
         // Files held open by rasterizers. On Windows a held file can't be deleted (FormMain relies on
         // that: clearTEMPS leaves the previewed TMP.PDF); Mono deletes it anyway, so a held file that
@@ -201,5 +201,7 @@ namespace Ghostscript.NET.Rasterizer
             path = null;
             pageCount = 0;
         }
+
+        public void Dispose() { Close(); }
     }
 }
