@@ -53,6 +53,9 @@ public class JobsTests
         // Stamps on, as KonfigDruku stores them (with stamps off the check ends with a warning).
         ADMIN.Config.WriteValue(FormMain.section, "useStempel", true);
         TestApp.Call(f, "addToList", good, false);
+        // Previewed, as a user's list usually is: the preview keeps its copy of the PDF open during the check.
+        f.listView1.Items[0].Selected = true;
+        Assert.True(TestApp.WaitFor(() => !TestApp.Get<bool>(f, "inList") && !TestApp.Get<Label>(f, "labelPreviewLoading").Visible));
         List<string> ok = null, err = null, seen = new List<string>();
         string log = null;
         bool print = false;

@@ -269,7 +269,8 @@ public class checkListFiles : Form
 		{
 			format += "0";
 		}
-		string path = PROCKI.addFolderSeparator(FormMain.TMPfolder) + "TMP.PDF";
+		// Not TMP.PDF: the main window's preview keeps that file open.
+		string path = PROCKI.addFolderSeparator(FormMain.TMPfolder) + "CHECK.PDF";
 		bool opened = false;
 		for (int j = 0; j < ile; j++)
 		{
@@ -312,7 +313,7 @@ public class checkListFiles : Form
 									if (rasterizer != null)
 									{
 										// opened records whether the rasterizer may still hold
-										// TMP.PDF. Errors from that close are ignored so the copy
+										// CHECK.PDF. Errors from that close are ignored so the copy
 										// can still be tried.
 										if (opened)
 										{
@@ -326,7 +327,7 @@ public class checkListFiles : Form
 										}
 										// Each PDF is copied to one fixed name in the temp folder,
 										// so the rasterizer always gets the temp folder path plus
-										// TMP.PDF and never the queued file's own name. The copy
+										// CHECK.PDF and never the queued file's own name. The copy
 										// overwrites the previous file, so the rasterizer has to
 										// be closed first.
 										File.Copy(fileName, path, overwrite: true);
