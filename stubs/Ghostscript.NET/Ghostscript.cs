@@ -111,7 +111,7 @@ namespace Ghostscript.NET
     }
 }
 
-// FormMain.3.cs imports this namespace; nothing in it is called.
+// FormMain.Export.cs imports this namespace; nothing in it is called.
 namespace Ghostscript.NET.Processor { internal static class NamespaceMarker { } }
 
 namespace Ghostscript.NET.Rasterizer
