@@ -40,17 +40,17 @@ namespace PDF_Printer3
         /// Returns false if the folder is missing, if any step throws, or if the file is absent
         /// after writing. Any existing test.file in the folder is deleted.
         /// </summary>
-        static public bool checkWriteAcces(string path)
+        static public bool checkWriteAccess(string path)
         {
             bool ret = true;
             try
             {
                 if (System.IO.Directory.Exists(path))
                 {
-                    String DelPath = ADMIN.PROCKI.addFolderSeparator(path) + "test.file";
-                    if (System.IO.File.Exists(DelPath)) System.IO.File.Delete(DelPath);
-                    System.IO.File.WriteAllText(DelPath, DelPath);
-                    if (System.IO.File.Exists(DelPath)) System.IO.File.Delete(DelPath); else ret = false;
+                    String testFile = ADMIN.PROCKI.addFolderSeparator(path) + "test.file";
+                    if (System.IO.File.Exists(testFile)) System.IO.File.Delete(testFile);
+                    System.IO.File.WriteAllText(testFile, testFile);
+                    if (System.IO.File.Exists(testFile)) System.IO.File.Delete(testFile); else ret = false;
                 }
                 else ret = false;
             }
@@ -63,13 +63,13 @@ namespace PDF_Printer3
         static public bool checkWriteAccess()
         {
             bool ret = true;
-            if (!checkWriteAcces(ADMIN.PROCKI.exePath))
+            if (!checkWriteAccess(ADMIN.PROCKI.exePath))
             {
                 MessageBox.ShowWarning("Program nie ma dostepu do zapisu do folderu roboczego:\r\n" + ADMIN.PROCKI.exePath + "\r\n\r\nProgram może nie działać prawidłowo !!!\r\n\r\nZaleca się przeniesienie programu do innego folderu\r\nlub nadanie uprawnień do zapisu do folderu bieżacego");
                 ret = false;
             }
             // Both folders are always checked, so the user may see two warnings in a row.
-            if (!checkWriteAcces(FormMain.TMPfolder))
+            if (!checkWriteAccess(FormMain.TMPfolder))
             {
                 // The result stays false whatever the user answers, even if the settings are
                 // changed.

@@ -18,7 +18,7 @@ public class checkListFiles : Form
 
 	private volatile List<string> errorList = new List<string>();
 
-	private FormMain m;
+	private FormMain mainForm;
 
 	private int ile;
 
@@ -77,14 +77,13 @@ public class checkListFiles : Form
 	public checkListFiles(FormMain fm)
 	{
 		InitializeComponent();
-		m = fm;
+		mainForm = fm;
 	}
 
 	private void Add(string txt)
 	{
-		TextBox box = textBox1;
 		// Appends one line and scrolls so the newest entry stays visible.
-		box.Text = box.Text + txt + "\r\n";
+		textBox1.Text = textBox1.Text + txt + "\r\n";
 		textBox1.SelectionStart = textBox1.TextLength;
 		textBox1.SelectionLength = 0;
 		textBox1.ScrollToCaret();
@@ -97,9 +96,9 @@ public class checkListFiles : Form
 		PROCKI.loadFormSizeAndLog(this, Log.Event.WindowOpen);
 		buttonWarning.BackgroundImage = ADMIN.Properties.Resources.Very_Small_Symbol_Exclamati;
 		buttonError.BackgroundImage = ADMIN.Properties.Resources.Very_Small_Symbol_Delete;
-		// DoWork reads filesList up to this count, so the list view must not shrink between
+		// checkFiles reads filesList up to this count, so the list view must not shrink between
 		// loading the form and pressing Start.
-		ile = m.listView1.Items.Count;
+		ile = mainForm.listView1.Items.Count;
 		current = 0;
 		progressBar1.Maximum = ile;
 		setProgress(current);
@@ -150,7 +149,7 @@ public class checkListFiles : Form
 			string msg = "";
 			if (checkFolders.isMainPathError())
 			{
-				msg = "Folder programu\r\n+" + PROCKI.exePath + "\r\nmo\u017ee zawiera\u0107 nieprawid\u0142owe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆ\u00e6Ö itp.\r\n\r\nInterpreter ghostscript mo\u017ee dzia\u0142a\u0107 nieprawid\u0142owo.\r\nZaleca si\u0119 przeniesienie programu do innego folderu.";
+				msg = "Folder programu\r\n+" + PROCKI.exePath + "\r\nmože zawierać nieprawidłowe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆæÖ itp.\r\n\r\nInterpreter ghostscript može działać nieprawidłowo.\r\nZaleca się przeniesienie programu do innego folderu.";
 				Add(msg);
 				errorList.Add(msg);
 				ok = false;
@@ -158,21 +157,21 @@ public class checkListFiles : Form
 			if (checkFolders.isTMPPathError())
 			{
 				ok = false;
-				msg = "Folder tymczasowy programu:\r\n" + FormMain.TMPfolder + "\r\nmo\u017ee zawiera\u0107 nieprawid\u0142owe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆ\u00e6Ö itp.\r\nFolder nie mo\u017ee by\u0107 te\u017c folderem sieciowym.\r\nInterpreter GhostScript mo\u017ee dzia\u0142a\u0107 nieprawid\u0142owo.\r\nZaleca si\u0119 konfiguracj\u0119 manualn\u0105 folderu tymczasowego.";
+				msg = "Folder tymczasowy programu:\r\n" + FormMain.TMPfolder + "\r\nmože zawierać nieprawidłowe znaki\r\ntakie jak spacje i znaki specjalne oraz litery regionalne jak ĄĘÆæÖ itp.\r\nFolder nie može być też folderem sieciowym.\r\nInterpreter GhostScript može działać nieprawidłowo.\r\nZaleca się konfigurację manualną folderu tymczasowego.";
 				Add(msg);
 				errorList.Add(msg);
 			}
-			if (!checkFolders.checkWriteAcces(PROCKI.exePath))
+			if (!checkFolders.checkWriteAccess(PROCKI.exePath))
 			{
 				ok = false;
-				msg = "Program nie ma dostepu do zapisu do folderu roboczego:\r\n" + PROCKI.exePath + "\r\n\r\nProgram mo\u017ee nie dzia\u0142a\u0107 prawid\u0142owo !!!\r\n\r\nZaleca si\u0119 przeniesienie programu do innego folderu\r\nlub nadanie uprawnie\u0144 do zapisu do folderu bie\u017cacego";
+				msg = "Program nie ma dostepu do zapisu do folderu roboczego:\r\n" + PROCKI.exePath + "\r\n\r\nProgram može nie działać prawidłowo !!!\r\n\r\nZaleca się przeniesienie programu do innego folderu\r\nlub nadanie uprawnień do zapisu do folderu bieżacego";
 				Add(msg);
 				errorList.Add(msg);
 			}
-			if (!checkFolders.checkWriteAcces(FormMain.TMPfolder))
+			if (!checkFolders.checkWriteAccess(FormMain.TMPfolder))
 			{
 				ok = false;
-				msg = "Program nie ma dostepu do zapisu do folderu tymczasowego programu:\r\n" + FormMain.TMPfolder + "\r\n\r\nProgram mo\u017ee nie dzia\u0142a\u0107 prawid\u0142owo!!!\r\nZaleca si\u0119 zmian\u0119 folderu tymczasowego programu\r\nlub nadanie uprawnie\u0144 do zapisu do folderu tymczasowego";
+				msg = "Program nie ma dostepu do zapisu do folderu tymczasowego programu:\r\n" + FormMain.TMPfolder + "\r\n\r\nProgram može nie działać prawidłowo!!!\r\nZaleca się zmianę folderu tymczasowego programu\r\nlub nadanie uprawnień do zapisu do folderu tymczasowego";
 				Add(msg);
 				errorList.Add(msg);
 			}
@@ -180,7 +179,7 @@ public class checkListFiles : Form
 			{
 				Add("OK");
 			}
-			else if (FastQuestion.ShowQuestion("Wyst\u0105pi\u0142y b\u0142\u0119dy w folderach programu.\r\n\r\nZaleca si\u0119 sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuowa\u0107 ??", "Uwaga !!!", ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, "Tak", "Nie", "Anuluj") != FastQuestionResult.RESULT1)
+			else if (FastQuestion.ShowQuestion("Wystąpiły błędy w folderach programu.\r\n\r\nZaleca się sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuować ??", "Uwaga !!!", ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, "Tak", "Nie", "Anuluj") != FastQuestionResult.RESULT1)
 			{
 				buttonCancel.Text = "Koniec";
 				buttonCancel.Visible = true;
@@ -200,7 +199,7 @@ public class checkListFiles : Form
 				{
 					if (!STEMPLE.stempel.checkStempelImages())
 					{
-						msg = "Wyst\u0105pi\u0142y b\u0142\u0119dy podczas sprawdzania stempla";
+						msg = "Wystąpiły błędy podczas sprawdzania stempla";
 						Add(msg);
 						errorList.Add(msg);
 						ok = false;
@@ -208,7 +207,7 @@ public class checkListFiles : Form
 				}
 				else
 				{
-					msg = "Brak stempli na li\u015bcie \u017cadne nie zostan\u0105 dodane";
+					msg = "Brak stempli na liście żadne nie zostaną dodane";
 					Add(msg);
 					warningList.Add(msg);
 					ok = false;
@@ -217,7 +216,7 @@ public class checkListFiles : Form
 				{
 					Add("OK");
 				}
-				else if (FastQuestion.ShowQuestion("Wyst\u0105pi\u0142y b\u0142\u0119dy podczas sprawdzania stempli.\r\n\r\nZaleca si\u0119 sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuowa\u0107 ??", "Uwaga !!!", ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, "Tak", "Nie", "Anuluj") != FastQuestionResult.RESULT1)
+				else if (FastQuestion.ShowQuestion("Wystąpiły błędy podczas sprawdzania stempli.\r\n\r\nZaleca się sprawdzenie konfiguracji.\r\n\r\nCzy mimo wszystko chcesz kontynuować ??", "Uwaga !!!", ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, "Tak", "Nie", "Anuluj") != FastQuestionResult.RESULT1)
 				{
 					buttonCancel.Text = "Koniec";
 					buttonCancel.Visible = true;
@@ -227,15 +226,15 @@ public class checkListFiles : Form
 			}
 			else
 			{
-				Add("Stempe s\u0105 wy\u0142\u0105czone");
+				Add("Stempe są wyłączone");
 				Add("Uwaga");
-				warningList.Add("Stempe s\u0105 wy\u0142\u0105czone");
+				warningList.Add("Stempe są wyłączone");
 			}
 			Application.DoEvents();
 			// filesList is rebuilt here; the OK, warning and error lists were cleared at the start
 			// of this run.
 			filesList.Clear();
-			foreach (ListViewItem item in m.listView1.Items)
+			foreach (ListViewItem item in mainForm.listView1.Items)
 			{
 				// Every item's Tag must be a lista, or the cast throws and the catch below ends
 				// the run.
@@ -248,19 +247,19 @@ public class checkListFiles : Form
 			// The check runs here on the UI thread, not on a worker. The form stays responsive
 			// only through the Application.DoEvents calls inside the loop. isBusy stays true until
 			// it returns, so Stop and closing set the cancelled flag instead of closing.
-			backgroundWorker1_DoWork(null, null);
+			checkFiles();
 			isBusy = false;
 		}
 		catch (Exception ex)
 		{
 			isBusy = false;
-			Add("Wystapi\u0142 b\u0142\u0105d:");
+			Add("Wystapił błąd:");
 			Add(ex.Message);
 			Log.AddException(ex);
 		}
 	}
 
-	private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+	private void checkFiles()
 	{
 		string format = "0";
 		// IDs are zero-padded to one digit more than the file count. For example, with 120 files
@@ -284,19 +283,19 @@ public class checkListFiles : Form
 				if (cancelled)
 				{
 					// Stops the run. The caller resets isBusy when this method returns.
-					backgroundWorker1_RunWorkerCompleted(null, null);
+					checkFinished();
 					return;
 				}
-				backgroundWorker1_ReportProgress(id, "\r\n" + entry);
+				reportProgress(id, "\r\n" + entry);
 				if (File.Exists(fileName))
 				{
 					System.IO.FileInfo fileInfo = new System.IO.FileInfo(fileName);
 					// An empty file is an error and is never opened.
 					if (fileInfo.Length == 0L)
 					{
-						result = "Plik jest uszkodzony - ma rozmiar 0 bajt\u00f3w";
+						result = "Plik jest uszkodzony - ma rozmiar 0 bajtów";
 						entry = entry + "\r\n" + result;
-						backgroundWorker1_ReportProgress(id, result);
+						reportProgress(id, result);
 						errorList.Add(entry);
 					}
 					else
@@ -346,7 +345,7 @@ public class checkListFiles : Form
 												if (cancelled)
 												{
 													rasterizer.Close();
-													backgroundWorker1_RunWorkerCompleted(null, null);
+													checkFinished();
 													return;
 												}
 												try
@@ -381,14 +380,14 @@ public class checkListFiles : Form
 											if (allPagesOk)
 											{
 												result += "\r\nOK";
-												backgroundWorker1_ReportProgress(id, result);
+												reportProgress(id, result);
 												entry = entry + "\r\n" + result;
 												okList.Add(entry);
 											}
 											else
 											{
 												result += "\r\nBłąd odczytu pliku";
-												backgroundWorker1_ReportProgress(id, result);
+												reportProgress(id, result);
 												entry = entry + "\r\n" + result;
 												errorList.Add(entry);
 											}
@@ -396,7 +395,7 @@ public class checkListFiles : Form
 										else
 										{
 											result = "Błąd otworzenia pliku: " + System.IO.Path.GetFileName(fileName) + "\r\nIlość otwartych stron 0";
-											backgroundWorker1_ReportProgress(id, result);
+											reportProgress(id, result);
 											entry = entry + "\r\n" + result;
 											errorList.Add(entry);
 										}
@@ -406,7 +405,7 @@ public class checkListFiles : Form
 								catch (Exception ex)
 								{
 									result = "Błąd otworzenia pliku: " + System.IO.Path.GetFileName(fileName) + "\r\n" + ex.Message;
-									backgroundWorker1_ReportProgress(id, result);
+									reportProgress(id, result);
 									entry = entry + "\r\n" + result;
 									errorList.Add(entry);
 									// After a failed open there is nothing to close before the
@@ -421,7 +420,7 @@ public class checkListFiles : Form
 								if (image == null)
 								{
 									result = "Błąd otworzenia pliku: " + System.IO.Path.GetFileName(fileName);
-									backgroundWorker1_ReportProgress(id, result);
+									reportProgress(id, result);
 									entry = entry + "\r\n" + result;
 									errorList.Add(entry);
 								}
@@ -433,14 +432,14 @@ public class checkListFiles : Form
 									if (image.Width < 500 || image.Height < 500)
 									{
 										result = size + " - Obraz jest niskiej rozdzielczosci";
-										backgroundWorker1_ReportProgress(id, result);
+										reportProgress(id, result);
 										entry = entry + "\r\n" + result;
 										warningList.Add(entry);
 									}
 									else
 									{
 										result = size + "\r\nOK";
-										backgroundWorker1_ReportProgress(id, result);
+										reportProgress(id, result);
 										entry = entry + "\r\n" + result;
 										okList.Add(entry);
 									}
@@ -451,7 +450,7 @@ public class checkListFiles : Form
 						catch (Exception ex2)
 						{
 							result = "Błąd otworzenia pliku: " + System.IO.Path.GetFileName(fileName) + "\r\n" + ex2.Message;
-							backgroundWorker1_ReportProgress(id, result);
+							reportProgress(id, result);
 							entry = entry + "\r\n" + result;
 							errorList.Add(entry);
 							Log.AddException(ex2);
@@ -461,7 +460,7 @@ public class checkListFiles : Form
 				else
 				{
 					result = "Błąd - brak pliku: " + System.IO.Path.GetFileName(fileName);
-					backgroundWorker1_ReportProgress(id, result);
+					reportProgress(id, result);
 					entry = entry + "\r\n" + result;
 					errorList.Add(entry);
 				}
@@ -469,17 +468,17 @@ public class checkListFiles : Form
 			catch (Exception ex3)
 			{
 				result = "Błąd nieokreślony: " + System.IO.Path.GetFileName(fileName) + "\r\n" + ex3.Message;
-				backgroundWorker1_ReportProgress(j + 1, result);
+				reportProgress(j + 1, result);
 				entry = entry + "\r\n" + result;
 				errorList.Add(entry);
 				Log.AddException(ex3);
 			}
-			backgroundWorker1_ReportProgress(-1);
+			reportProgress(-1);
 		}
-		backgroundWorker1_RunWorkerCompleted(null, null);
+		checkFinished();
 	}
 
-	private void backgroundWorker1_ReportProgress(int i, string msg = "")
+	private void reportProgress(int i, string msg = "")
 	{
 		// A negative index only refreshes the three counters. Otherwise it moves the progress bar
 		// to i and appends msg to the log.
@@ -497,7 +496,7 @@ public class checkListFiles : Form
 		Application.DoEvents();
 	}
 
-	private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+	private void checkFinished()
 	{
 		buttonCancel.Text = "Koniec";
 		if (cancelled)
@@ -557,7 +556,7 @@ public class checkListFiles : Form
 
 	private void buttonPrint_Click(object sender, EventArgs e)
 	{
-		m.dRUKUJToolStripMenuItem_Click(null, null);
+		mainForm.dRUKUJToolStripMenuItem_Click(null, null);
 	}
 
 	private void textBox1_DoubleClick(object sender, EventArgs e)
