@@ -111,30 +111,30 @@ namespace PDF_Printer3.STEMPLE
             {
                 initLists();
 
-                string xx = "";
+                string xml = "";
 
                 useStempel = Config.ReadBoolValue(FormMain.section, "useStempel", true);
                 rotateBitmaps = Config.ReadBoolValue(FormMain.section, "rotateBitmaps", true);
                 stempelAfterRotate = Config.ReadBoolValue(FormMain.section, "stempelAfterRotate", true);
 
-                xx = Config.ReadMultiLineValue(FormMain.section, "stempelList", xx);
+                xml = Config.ReadMultiLineValue(FormMain.section, "stempelList", xml);
 
                 // When the settings hold no list, default.stmxml beside the exe is used; a read
                 // error there is ignored and the load returns false.
-                if (string.IsNullOrEmpty(xx))
+                if (string.IsNullOrEmpty(xml))
                 {
                     try
                     {
                         var fileN = PROCKI.exePathB + "default.stmxml";
                         if (File.Exists(fileN))
-                            xx = File.ReadAllText(fileN);
+                            xml = File.ReadAllText(fileN);
                     }
                     catch { }
                 }
 
-                if (!string.IsNullOrWhiteSpace(xx))
+                if (!string.IsNullOrWhiteSpace(xml))
                 {
-                    stempelList = (List<stempelListElement>)PROCKI.XmlToObject(typeof(List<stempelListElement>), xx);
+                    stempelList = (List<stempelListElement>)PROCKI.XmlToObject(typeof(List<stempelListElement>), xml);
                     if (stempelList.Count > 0)
                         for (int c = 0; c < stempelList.Count; c++)
                         {
@@ -275,8 +275,8 @@ namespace PDF_Printer3.STEMPLE
                 Config.WriteValue(FormMain.section, "useStempel", useStempel);
                 Config.WriteValue(FormMain.section, "rotateBitmaps", rotateBitmaps);
                 Config.WriteValue(FormMain.section, "stempelAfterRotate", stempelAfterRotate);
-                var xxx = PROCKI.ObjectToXML(typeof(List<stempelListElement>), stempelList);
-                Config.WriteMultiLineValue(FormMain.section, "stempelList", xxx);
+                var xml = PROCKI.ObjectToXML(typeof(List<stempelListElement>), stempelList);
+                Config.WriteMultiLineValue(FormMain.section, "stempelList", xml);
 
                 if (stempelList.Count > 0)
                     for (int c = 0; c < stempelList.Count; c++)
@@ -299,7 +299,7 @@ namespace PDF_Printer3.STEMPLE
         /// Screen DPI used to turn margin millimetres into pixels; the comment beside it records a
         /// measured value.
         /// </summary>
-        public static float _96 = 96;//96.008786 (mierzone linijką)
+        public static float screenDpi = 96;//96.008786 (mierzone linijką)
         public static int marginesy = 20;
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace PDF_Printer3.STEMPLE
         /// Places stamps on a page drawn rotated 270 degrees, so each stamp is rotated the same way
         /// and the image's width and height swap roles on the page.
         /// </summary>
-        public static void addStempelRot(Graphics g, int bW, int bH, bool mirror, bool additional, bool hideAcive)
+        public static void addStempelRot(Graphics g, int bW, int bH, bool mirror, bool additional, bool hideActive)
         {
             if (!useStempel) return;
             if (stempelList == null || stempelList.Count == 0) return;
@@ -323,30 +323,24 @@ namespace PDF_Printer3.STEMPLE
             for (int c = 0; c < stempelList.Count; c++)
             {
                 var sl = stempelList[c];
-                // additional also draws inactive stamps; hideAcive then drops the active ones, so
+                // additional also draws inactive stamps; hideActive then drops the active ones, so
                 // both together draw only the inactive stamps.
                 bool use = sl.isActive | additional;
-                if (hideAcive) if (sl.isActive) use = false;
+                if (hideActive) if (sl.isActive) use = false;
                 if (use)
                 {
                     if (stempelImageList[c] != null)
                     {
-                        Bitmap stemp = null;
-                        stemp = new Bitmap(stempelImageList[c]);
+                        Bitmap stemp = new Bitmap(stempelImageList[c]);
                         stemp.RotateFlip(RotateFlipType.Rotate270FlipNone);
 
-                        int margL = sl.margPoziomy;
-                        int margT = sl.margPionowy;
-
-                        float rrw = bW;
-                        float reW = (float)(rrw / (((double)(mmW)) / 25.4));
-                        float resW = (int)((double)(((double)((mmW)) / 25.4)) * ((double)(_96)));
+                        float resW = (int)(mmW / 25.4 * screenDpi);
                         // Pixels per screen pixel on the page, e.g. bW 1653 and mmW 210 give resW
                         // 793 and mmC about 2.08, so a 2 unit margin becomes 4 px.
-                        float mmC = rrw / resW;
+                        float mmC = bW / resW;
 
-                        margT = (int)(sl.margPionowy * mmC);
-                        margL = (int)(sl.margPoziomy * mmC);
+                        int margT = (int)(sl.margPionowy * mmC);
+                        int margL = (int)(sl.margPoziomy * mmC);
                         
                         // ==================
                         //ResizeStempel
@@ -360,20 +354,20 @@ namespace PDF_Printer3.STEMPLE
                         // height.
                         if (W < H) // portret
                         {
-                            double marginWS = ((double)(W) * ((double)(sl.maxStempelWidth) / 100));
-                            ratioX = (double)(X) / marginWS;
-                            X = (int)((double)X / ratioX);
-                            Y = (int)((double)Y / ratioX);
+                            double marginWS = W * ((double)sl.maxStempelWidth / 100);
+                            ratioX = X / marginWS;
+                            X = (int)(X / ratioX);
+                            Y = (int)(Y / ratioX);
                         }
                         else //landscape
                         {
-                            double marginHS = ((double)(H) * ((double)(sl.maxStempelWidth) / 100));
-                            ratioX = (double)(Y) / marginHS;
-                            X = (int)((double)X / ratioX);
-                            Y = (int)((double)Y / ratioX);
+                            double marginHS = H * ((double)sl.maxStempelWidth / 100);
+                            ratioX = Y / marginHS;
+                            X = (int)(X / ratioX);
+                            Y = (int)(Y / ratioX);
                         }
 
-                        int posX = (int)(W - X - margL);
+                        int posX = W - X - margL;
                         int posY = margT;
 
                         var location = sl.stempelLocation;
@@ -398,17 +392,17 @@ namespace PDF_Printer3.STEMPLE
                                 // On a rotated page the stamp's height runs along X and the
                                 // margins swap axes, so left-side locations are measured from the
                                 // right edge.
-                                posX = (int)(W - Y - margT);
+                                posX = W - Y - margT;
                                 break;
                             case StempelLocation.topRight:
                             case StempelLocation.middleRight:
                             case StempelLocation.bottomRight:
-                                posX = (int)(margT);
+                                posX = margT;
                                 break;
                             case StempelLocation.topCenter:
                             case StempelLocation.middleCenter:
                             case StempelLocation.bottomCenter:
-                                posX = (int)(W - Y) / 2;
+                                posX = (W - Y) / 2;
                                 break;
                         }
 
@@ -423,13 +417,13 @@ namespace PDF_Printer3.STEMPLE
                             case StempelLocation.middleLeft:
                             case StempelLocation.middleCenter:
                             case StempelLocation.middleRight:
-                                posY = (int)(H - X) / 2;
+                                posY = (H - X) / 2;
                                 break;
 
                             case StempelLocation.bottomLeft:
                             case StempelLocation.bottomCenter:
                             case StempelLocation.bottomRight:
-                                posY = (int)(H - X - margL);
+                                posY = H - X - margL;
                                 break;
                         }
 
@@ -447,7 +441,7 @@ namespace PDF_Printer3.STEMPLE
         /// Places stamps on an upright page; mirror swaps left and right, e.g. for facing pages,
         /// while centre locations stay the same.
         /// </summary>
-        public static void addStempel(Graphics g, int bW, int bH, bool mirror, bool additional, bool hideAcive)
+        public static void addStempel(Graphics g, int bW, int bH, bool mirror, bool additional, bool hideActive)
         {
             if (!useStempel) return;
             if (stempelList == null || stempelList.Count == 0) return;
@@ -457,21 +451,16 @@ namespace PDF_Printer3.STEMPLE
             {
                 var sl = stempelList[c];
                 bool use = sl.isActive | additional;
-                if (hideAcive) if (sl.isActive) use = false;
+                if (hideActive) if (sl.isActive) use = false;
                 if (use)
                 {
                     if (stempelImageList[c] != null)
                     {
-                        int margL = sl.margPoziomy;
-                        int margT = sl.margPionowy;
-                        
-                        float rrw = bW;
-                        float reW = (float)(rrw / (((double)(mmW)) / 25.4));
-                        float resW = (int)((double)(((double)((mmW)) / 25.4)) * ((double)(_96)));
-                        float mmC = rrw / resW;
+                        float resW = (int)(mmW / 25.4 * screenDpi);
+                        float mmC = bW / resW;
 
-                        margT = (int)(sl.margPionowy * mmC);
-                        margL = (int)(sl.margPoziomy * mmC);
+                        int margT = (int)(sl.margPionowy * mmC);
+                        int margL = (int)(sl.margPoziomy * mmC);
 
                         // ==================
                         //ResizeStempel
@@ -482,20 +471,20 @@ namespace PDF_Printer3.STEMPLE
                         int Y = stempelImageList[c].Height;
                         if (W < H) // portret
                         {
-                            double marginWS = ((double)(W) * ((double)(sl.maxStempelWidth) / 100));
-                            ratioX = (double)(X) / marginWS;
-                            X = (int)((double)X / ratioX);
-                            Y = (int)((double)Y / ratioX);
+                            double marginWS = W * ((double)sl.maxStempelWidth / 100);
+                            ratioX = X / marginWS;
+                            X = (int)(X / ratioX);
+                            Y = (int)(Y / ratioX);
                         }
                         else //landscape
                         {
-                            double marginHS = ((double)(H) * ((double)(sl.maxStempelWidth) / 100));
-                            ratioX = (double)(Y) / marginHS;
-                            X = (int)((double)X / ratioX);
-                            Y = (int)((double)Y / ratioX);
+                            double marginHS = H * ((double)sl.maxStempelWidth / 100);
+                            ratioX = Y / marginHS;
+                            X = (int)(X / ratioX);
+                            Y = (int)(Y / ratioX);
                         }
 
-                        int posX = (int)(W - X - margL);
+                        int posX = W - X - margL;
                         int posY = margT;
 
                         var location = sl.stempelLocation;
@@ -518,17 +507,17 @@ namespace PDF_Printer3.STEMPLE
                             case StempelLocation.middleRight:
                             case StempelLocation.bottomRight:
                                 // Both sides use the horizontal margin as the gap from their edge.
-                                posX = (int)(W - X - margL);
+                                posX = W - X - margL;
                                 break;
                             case StempelLocation.topCenter:
                             case StempelLocation.middleCenter:
                             case StempelLocation.bottomCenter:
-                                posX = (int)(W - X) / 2;
+                                posX = (W - X) / 2;
                                 break;
                             case StempelLocation.topLeft:
                             case StempelLocation.middleLeft:
                             case StempelLocation.bottomLeft:
-                                posX = (int)(margL);
+                                posX = margL;
                                 break;
                         }
 
@@ -543,13 +532,13 @@ namespace PDF_Printer3.STEMPLE
                             case StempelLocation.middleLeft:
                             case StempelLocation.middleCenter:
                             case StempelLocation.middleRight:
-                                posY = (int)(H - Y) / 2;
+                                posY = (H - Y) / 2;
                                 break;
                             
                             case StempelLocation.bottomLeft:
                             case StempelLocation.bottomCenter:
                             case StempelLocation.bottomRight:
-                                posY = (int)(H - Y - margT);
+                                posY = H - Y - margT;
                                 break;
                         }
 
@@ -563,17 +552,17 @@ namespace PDF_Printer3.STEMPLE
         /// Fits the page image onto a blank white sheet of mmW x mmH at resDpi and adds the stamps,
         /// e.g. 210 x 297 mm at 200 DPI gives 1653 x 2338 px. The passed image is rotated in place.
         /// </summary>
-        public static Image render(Image image, int mmW, int mmH, int resDpi, bool HQ, bool flip, bool additional, bool hideAcive, bool parity)
+        public static Image render(Image image, int mmW, int mmH, int resDpi, bool HQ, bool flip, bool additional, bool hideActive, bool parity)
         {
             bool rotated = false;
             // Zero DPI would give an empty bitmap, so 200 is used instead.
             if (resDpi == 0) resDpi = 200;
             // przeliczenie wymiarów strony w mm na piaksele przy określonej rozdzielczości obrazu
-            int W = (int)((double)(((double)(mmW) / 25.4)) * ((double)(resDpi)));
-            int H = (int)((double)(((double)(mmH) / 25.4)) * ((double)(resDpi)));
+            int W = (int)(mmW / 25.4 * resDpi);
+            int H = (int)(mmH / 25.4 * resDpi);
 
             // alokacja pamięci na nowy bitmap
-            Bitmap input = new Bitmap((Int32)W, (Int32)H, PixelFormat.Format32bppArgb);
+            Bitmap input = new Bitmap(W, H, PixelFormat.Format32bppArgb);
 
             //jak jest landscape to obracamy obrazek
             if (rotateBitmaps && image.Width > image.Height)
@@ -598,30 +587,24 @@ namespace PDF_Printer3.STEMPLE
             }
 
             g.FillRectangle(Brushes.White, 0, 0, input.Width, input.Height);
-            var img1 = image;
-
-            int maxW = W;
-            int maxH = H;
-            int w1 = img1.Width;
-            int w2 = img1.Height;
-            double ratio = w1 / (w2 * 1d);
+            double ratio = (double)image.Width / image.Height;
 
             // dopasowanie obrazu do kanwy z zachowaniem proporcji
-            int X = maxW;
+            int X = W;
             // Fits to the full width first and falls back to the full height if too tall, keeping
             // the aspect ratio. The image is centred across and placed at the top.
             int Y = Convert.ToInt32(X / ratio);
-            if (Y > maxH)
+            if (Y > H)
             {
-                Y = maxH;
+                Y = H;
                 X = Convert.ToInt32(Y * ratio);
             }
-            if (X > maxW) X = maxW;
+            if (X > W) X = W;
 
             int x0 = (input.Width - X) / 2;
             int y0 = 0;
 
-            g.DrawImage(img1, x0, y0, X, Y);
+            g.DrawImage(image, x0, y0, X, Y);
 
             xC45.cHxC45tA(input, 3);
 
@@ -632,13 +615,13 @@ namespace PDF_Printer3.STEMPLE
                 if (rotated)
                 {
                     if (stempelAfterRotate)
-                        addStempel(g, input.Width, input.Height, parity, additional, hideAcive);
+                        addStempel(g, input.Width, input.Height, parity, additional, hideActive);
                     else
-                        addStempelRot(g, input.Width, input.Height, parity, additional, hideAcive);
+                        addStempelRot(g, input.Width, input.Height, parity, additional, hideActive);
                 }
                 else
                 {
-                    addStempel(g, input.Width, input.Height, parity, additional, hideAcive);
+                    addStempel(g, input.Width, input.Height, parity, additional, hideActive);
                 }
             }
 
@@ -648,7 +631,7 @@ namespace PDF_Printer3.STEMPLE
         // XML
         public static string stempletoXML()
         {
-            string xx = "";
+            string xml = "";
             if (stempelList.Count > 0)
                 for (int c = 0; c < stempelList.Count; c++)
                 {
@@ -657,7 +640,7 @@ namespace PDF_Printer3.STEMPLE
                     stempelList[c].textFont = PROCKI.StringFromNonPrintingChars(stempelList[c].textFont);
                 }
 
-            xx = PROCKI.ObjectToXML(typeof(List<stempelListElement>), stempelList);
+            xml = PROCKI.ObjectToXML(typeof(List<stempelListElement>), stempelList);
 
             if (stempelList.Count > 0)
                 for (int c = 0; c < stempelList.Count; c++)
@@ -666,7 +649,7 @@ namespace PDF_Printer3.STEMPLE
                     stempelList[c].stempelFileName = PROCKI.StringToNonPrintingChars(stempelList[c].stempelFileName);
                     stempelList[c].textFont = PROCKI.StringToNonPrintingChars(stempelList[c].textFont);
                 }
-            return xx;
+            return xml;
         }
         /// <summary>
         /// Replaces the whole list but not the images, so renderStemple must run before drawing to
