@@ -174,8 +174,8 @@ namespace PDF_Printer3.STEMPLE
                 // file is loaded as a plain image converted to 32-bit ARGB.
                 if (System.IO.Path.GetExtension(fileName.ToUpper()).Equals(".STM"))
                 {
-                    var stempelek = new stempelGenerator2();
-                    return stempelek.generuj(fileName);
+                    var generator = new stempelGenerator2();
+                    return generator.generuj(fileName);
                 }
                 else
                 if (System.IO.File.Exists(fileName))

@@ -15,7 +15,7 @@ namespace PDF_Printer3.STEMPLE
     /// </summary>
     public class stempelGenerator2
     {
-        Image b;
+        Image image;
         Image background;
         STEMPEL stempel;
 
@@ -23,8 +23,8 @@ namespace PDF_Printer3.STEMPLE
         {
             // Drawing goes onto a copy so the background bitmap stays unchanged and render can be
             // called again.
-            b = new Bitmap(background);
-            Graphics g = Graphics.FromImage(b);
+            image = new Bitmap(background);
+            Graphics g = Graphics.FromImage(image);
             if (HQ)
             {
                 g.CompositingQuality = CompositingQuality.HighQuality;
@@ -33,34 +33,34 @@ namespace PDF_Printer3.STEMPLE
                 g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
             }
 
-            foreach (var stempelek in stempel.elementy)
+            foreach (var element in stempel.elementy)
             {
 
-                if (stempelek.typ == elType.TEKST)
+                if (element.typ == elType.TEKST)
                 {
-                    if (string.IsNullOrEmpty(stempelek._font))
-                        stempelek._font = "Arial:12:0";
+                    if (string.IsNullOrEmpty(element._font))
+                        element._font = "Arial:12:0";
 
-                    var font = stempelek.getFont();
-                    var fc = stempelek.getForeColor();
-                    var oc = stempelek.getOutlineColor();
-                    int x = stempelek.x, y = stempelek.y;
+                    var font = element.getFont();
+                    var fc = element.getForeColor();
+                    var oc = element.getOutlineColor();
+                    int x = element.x, y = element.y;
                     // Centring measures the text with this Graphics and replaces only the centred
                     // axis, so x or y still comes from the element for the other axis.
-                    if (stempelek.centerX || stempelek.centerY)
+                    if (element.centerX || element.centerY)
                     {
-                        SizeF sf = g.MeasureString(stempelek.text, font);
-                        if (stempelek.centerX)
-                            x = (int)((b.Width - sf.Width) / 2);
-                        if (stempelek.centerY)
-                            y = (int)((b.Height - sf.Height) / 2);
+                        SizeF sf = g.MeasureString(element.text, font);
+                        if (element.centerX)
+                            x = (int)((image.Width - sf.Width) / 2);
+                        if (element.centerY)
+                            y = (int)((image.Height - sf.Height) / 2);
                     }
 
 
                     var fill = new SolidBrush(fc);
-                    if (!stempelek.addOutline)
+                    if (!element.addOutline)
                     {
-                        g.DrawString(stempelek.text, font, fill, x, y);
+                        g.DrawString(element.text, font, fill, x, y);
                     }
                     else
                     {
@@ -68,8 +68,8 @@ namespace PDF_Printer3.STEMPLE
                         var format = new StringFormat();
                         // AddString takes the em size in world units, not points, so the point
                         // size is scaled by DPI: 18 pt at 96 DPI gives 24.
-                        grPath.AddString(stempelek.text, font.FontFamily, (int)font.Style, g.DpiY * font.Size / 72, new Point(x, y), format);
-                        Pen pen = new Pen(oc, stempelek.stroke);
+                        grPath.AddString(element.text, font.FontFamily, (int)font.Style, g.DpiY * font.Size / 72, new Point(x, y), format);
+                        Pen pen = new Pen(oc, element.stroke);
                         pen.LineJoin = LineJoin.Round;
 
                         // The outline is stroked first and the fill painted over it, so only the
@@ -84,7 +84,7 @@ namespace PDF_Printer3.STEMPLE
             }
 
             g.Dispose();
-            return b;
+            return image;
         }
 
         /// <summary>

@@ -87,8 +87,7 @@ namespace PDF_Printer3.STEMPLE
                     {
                         // The size is truncated to a whole number, so "Arial:12.7:0" gives a 12 pt
                         // font.
-                        Font fx = new Font(tab[0], (int)f, (FontStyle)i);
-                        return fx;
+                        return new Font(tab[0], (int)f, (FontStyle)i);
                     }
                     else
                     {
