@@ -398,23 +398,22 @@ namespace PDF_Printer3
         /// </summary>
         string docConverter(string s)
         {
-            string r1 = label2.Text;
+            string labelText = label2.Text;
 
-            string path = s;
             string docExt = Path.GetExtension(s);
 
-            string ff = Path.GetDirectoryName(s);
+            string folder = Path.GetDirectoryName(s);
 
-            string fn = Path.GetFileNameWithoutExtension(s);
+            string name = Path.GetFileNameWithoutExtension(s);
 
-            label2.Text = "Proszę czekać\r\nKonwertuję plik\r\n"+fn+docExt+"\r\n do PDF ...";
+            label2.Text = "Proszę czekać\r\nKonwertuję plik\r\n"+name+docExt+"\r\n do PDF ...";
             showPanel1();
             showLabelkonwersja();
             // The converter writes name.pdf into its working folder: the temp folder, so that a PDF of
             // the same name beside the document is neither overwritten nor taken as the output.
             string tmp = PROCKI.addFolderSeparator(TMPfolderGlobal);
-            File.Delete(tmp + fn + ".pdf");
-            ProcessStartInfo p = new ProcessStartInfo(librePath, libreParams+" \""+path+"\"");
+            File.Delete(tmp + name + ".pdf");
+            ProcessStartInfo p = new ProcessStartInfo(librePath, libreParams+" \""+s+"\"");
             p.RedirectStandardOutput = true;
             p.UseShellExecute = false;
             p.CreateNoWindow = true;
@@ -424,43 +423,43 @@ namespace PDF_Printer3
             // Waits on the UI thread; the window does not respond until the conversion finishes.
             pr.WaitForExit();
             pr.Dispose();
-            ff = PROCKI.addFolderSeparator(ff);
+            folder = PROCKI.addFolderSeparator(folder);
 
-            label2.Text = r1;
+            label2.Text = labelText;
             panel1.Visible = false;
             // The output name.pdf is moved beside the document under a name that keeps the original
             // extension, e.g. "raport.docx" becomes "raport.pdf" and then "raport.docx.pdf". A PDF
             // with the same base name in the folder is not overwritten.
-            string ppl = ff + fn + docExt + ".pdf";
-            string fpl2 = tmp + fn + ".pdf";
+            string pdfPath = folder + name + docExt + ".pdf";
+            string convertedPath = tmp + name + ".pdf";
 
-            if (File.Exists(fpl2))
+            if (File.Exists(convertedPath))
             {
-                if (File.Exists(ppl))
+                if (File.Exists(pdfPath))
                 {
                     if (docsOverwrite || doConvertReplaceAll)
-                        File.Delete(ff + fn + docExt + ".pdf");
+                        File.Delete(pdfPath);
                     else
                     {
-                        var q = FastQuestion.ShowQuestion("Czy chcesz zastąpić istniejący plik " + ppl, "Uwaga !!!", ImageType.Yellow_warning, IloscPrzyciskow.Dwa_przyciski, "TAK", "TAK DLA WSZYSTKICH", "NIE");
+                        var q = FastQuestion.ShowQuestion("Czy chcesz zastąpić istniejący plik " + pdfPath, "Uwaga !!!", ImageType.Yellow_warning, IloscPrzyciskow.Dwa_przyciski, "TAK", "TAK DLA WSZYSTKICH", "NIE");
                         if (q == FastQuestionResult.RESULT1)
-                            File.Delete(ff + fn + docExt + ".pdf");
+                            File.Delete(pdfPath);
                         if (q == FastQuestionResult.RESULT2)
                         {
-                            File.Delete(ff + fn + docExt + ".pdf");
+                            File.Delete(pdfPath);
                             doConvertReplaceAll = true;
                         }
 
                         // Answering no keeps the existing file and returns it in place of the new
                         // output.
                         if (q == FastQuestionResult.RESULT3)
-                            return ppl;
+                            return pdfPath;
                     }
                 }
 
-                File.Move(fpl2, ppl);
+                File.Move(convertedPath, pdfPath);
                 Thread.Sleep(100);
-                return ppl;
+                return pdfPath;
             }
             else
                 return "";
@@ -503,10 +502,10 @@ namespace PDF_Printer3
         {
             try
             {
-                string[] pdfiles = Directory.GetFiles(selectedPath, ext);
-                if ((pdfiles != null) && (pdfiles.Length > 0))
+                string[] files = Directory.GetFiles(selectedPath, ext);
+                if ((files != null) && (files.Length > 0))
                 {
-                    foreach (string s2 in pdfiles)
+                    foreach (string s2 in files)
                     {
                         // An abort ends only this extension's pass. The other extensions and
                         // subfolders are still scanned. A file that fails is logged and skipped.
@@ -745,8 +744,8 @@ namespace PDF_Printer3
                     {
                         // For a converted document the item holds name.ext.pdf. Dropping ".pdf"
                         // gives the original file, e.g. "raport.docx.pdf" becomes "raport.docx".
-                        string pl = Path.GetDirectoryName(l.file);
-                        string fpl = Path.GetFileNameWithoutExtension(l.file);
+                        string folder = Path.GetDirectoryName(l.file);
+                        string original = Path.GetFileNameWithoutExtension(l.file);
 
                         var q = FastQuestion.Show("Czy chesz podejrzeć oryginał czy skonwertowany PDF ?","UWAGA !!!",
                             ImageType.Question_marks, IloscPrzyciskow.Dwa_przyciski, ImageType.OPEN, ImageType.OPEN, ImageType.ADMIN_Cancel,"Podejrzyj PDF","Podejrzyj oryginał","Anuluj");
@@ -754,7 +753,7 @@ namespace PDF_Printer3
                             Process.Start(l.file);
                         if (q == FastQuestionResult.RESULT2)
                         {
-                            Process.Start(PROCKI.addFolderSeparator(pl) + fpl);
+                            Process.Start(PROCKI.addFolderSeparator(folder) + original);
                         }
                     }
                 }
@@ -895,8 +894,7 @@ namespace PDF_Printer3
                 // The bytes are read into memory so the image does not keep the PNG file open. The
                 // temp folder can then be cleared while the image is still in use.
                 MemoryStream ms = new MemoryStream(File.ReadAllBytes(png));
-                Image image = Image.FromStream(ms);
-                return image;
+                return Image.FromStream(ms);
             }
             catch (Exception)
             {
@@ -1082,20 +1080,20 @@ namespace PDF_Printer3
 
         /// <summary>
         /// Over two ticks the column is first narrowed by 20 and then restored. This makes the list
-        /// view recompute its horizontal scroll bar. z counts the ticks and is reset when the timer
-        /// stops.
+        /// view recompute its horizontal scroll bar. resizeTicks counts the ticks and is reset when the
+        /// timer stops.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            z++;
-            if (z < 2)
+            resizeTicks++;
+            if (resizeTicks < 2)
             {
                 columnHeader1.Width = listView1.Width -scroll - 20;
                 listView1.Columns[0].Width = listView1.Width - scroll - 20;
             }
             else
             {
-                z = 0;
+                resizeTicks = 0;
                 timer1.Stop();
                 columnHeader1.Width = listView1.Width - scroll;
                 listView1.Columns[0].Width = listView1.Width - scroll;

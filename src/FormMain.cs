@@ -26,7 +26,6 @@ namespace PDF_Printer3
 		private bool docsOverwrite;
 		private string librePath;
 		private string libreParams;
-		private int dpi;
 		private bool PDF_A4;
 		private bool UTF_8;
 		private bool bigFonts;
@@ -201,10 +200,9 @@ namespace PDF_Printer3
 		private bool isRasterizerOpen = false;
 		private string ext = "";
 		private string file = "";
-		private int lastClickIDX = -1;
 		private bool inList = false;
 		private int scroll = SystemInformation.VerticalScrollBarWidth + 8;
-		private int z = 0;
+		private int resizeTicks = 0;
 		private string lastFileName = "";
 		private List<string> lastListFiles = new List<string>();
 		private bool mainCheckBoxesSet = false;
@@ -409,22 +407,18 @@ namespace PDF_Printer3
 					string xmlstr = File.ReadAllText(filePath);
 					if (!string.IsNullOrEmpty(xmlstr))
 					{
-						List<lista> tmpList = new List<lista>();
-						Boolean noFiles = false;
 						Boolean hasDoc = false;
-						tmpList = (List<lista>)ADMIN.PROCKI.XmlToObject(typeof(List<lista>), xmlstr);
+						List<lista> tmpList = (List<lista>)ADMIN.PROCKI.XmlToObject(typeof(List<lista>), xmlstr);
 						if (tmpList != null && tmpList.Count > 0)
 						{
 							foreach (lista l in tmpList)
 							{
-								// Entries whose files no longer exist are skipped. noFiles is set,
-								// but nothing below reads it.
+								// Entries whose files no longer exist are skipped.
 								if (File.Exists(l.file))
 								{
 									listView1.Items.Add(lista.getFromFile(l.file, l.check, l.isDOC, l.flip, l.addInactiveStempels, l.addFirstStempel, l.addLastStempel, l.hideActiveStempel));
 									hasDoc |= l.isDOC;
 								}
-								else noFiles = true;
 							}
 							// The conversion label is shown only when at least one restored entry
 							// is a document needing conversion.
@@ -508,7 +502,7 @@ namespace PDF_Printer3
 					if (r == FastQuestionResult.RESULT1) 
 					{
 						ADMIN.ProgramConfig a = new ADMIN.ProgramConfig(2, false);
-						((Form)a).ShowDialog();
+						a.ShowDialog();
 					}
 					if (r == FastQuestionResult.RESULT3)
 					{
