@@ -47,11 +47,11 @@ namespace PDF_Printer3
                         showPanel1();
                         clearTEMPS();
                         string tmpFolder = PROCKI.addFolderSeparator(TMPfolderGlobal);
-                        string FILE = tmpFolder + "TEMPUS.PDF";
-                        string File1 = tmpFolder + "TEMPUS.PNG";
+                        string tmpPdf = tmpFolder + "TEMPUS.PDF";
+                        string tmpImage = tmpFolder + "TEMPUS.PNG";
                         // The source is copied to a fixed temp name, which getPage then reads.
                         // clearTEMPS runs first to remove leftovers from a previous export.
-                        System.IO.File.Copy(file, FILE, true);
+                        System.IO.File.Copy(file, tmpPdf, true);
                         string fsave = saveFileDialog1.FileName;
                         // An extension is added when the typed name has neither .jpg nor .png.
                         // FilterIndex is 1-based, so any value below 2 means the PNG entry.
@@ -63,7 +63,7 @@ namespace PDF_Printer3
                                 fsave = fsave + ".jpg";
                         }
                         // The format is chosen from the final name, so the bytes match its extension.
-                        string opcODP = System.IO.Path.GetExtension(fsave).ToUpper();
+                        string saveExt = System.IO.Path.GetExtension(fsave).ToUpper();
                         if (isJpg)
                         {
                             Config.WriteValue(section, "save1JPG", System.IO.Path.GetDirectoryName(fsave));
@@ -78,8 +78,8 @@ namespace PDF_Printer3
                         // stamping.
                         if (p > 0 && rasterizer.PageCount >= p)
                         {
-                            Image obr = render(getPage(FILE, File1, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
-                            if (opcODP.Equals(".JPG"))//JPG
+                            Image obr = render(getPage(tmpPdf, tmpImage, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
+                            if (saveExt.Equals(".JPG"))//JPG
                             {
                                 PROCKI.SaveImageAsJPEG(obr, fsave, q);
                             }
@@ -90,7 +90,7 @@ namespace PDF_Printer3
                         {
                             Image obr = PROCKI.ImageFromFile(file);
                             obr = render(PROCKI.ImageTo32Bit(obr, System.Drawing.Imaging.PixelFormat.Format32bppArgb, true), stempel.mmW, stempel.mmH, dpi, true, false);
-                            if (opcODP.Equals(".JPG"))//JPG
+                            if (saveExt.Equals(".JPG"))//JPG
                             {
                                 PROCKI.SaveImageAsJPEG(obr, fsave, q);
                             }
@@ -141,9 +141,9 @@ namespace PDF_Printer3
                             showPanel1();
                             clearTEMPS();
                             string tmpFolder = PROCKI.addFolderSeparator(TMPfolderGlobal);
-                            string FILE = tmpFolder + "TEMPUS.PDF";
-                            string File1 = tmpFolder + "TEMPUS.PNG";
-                            System.IO.File.Copy(file, FILE, true);
+                            string tmpPdf = tmpFolder + "TEMPUS.PDF";
+                            string tmpImage = tmpFolder + "TEMPUS.PNG";
+                            System.IO.File.Copy(file, tmpPdf, true);
                             string fsave = saveFileDialog1.FileName;
                             if ((!fsave.EndsWith(".jpg", StringComparison.OrdinalIgnoreCase)) && (!fsave.EndsWith(".png", StringComparison.OrdinalIgnoreCase)))
                             {
@@ -153,7 +153,7 @@ namespace PDF_Printer3
                                     fsave = fsave + ".jpg";
                             }
                             // The format is chosen from the final name, as for a single page.
-                            string opcODP = System.IO.Path.GetExtension(fsave).ToUpper();
+                            string saveExt = System.IO.Path.GetExtension(fsave).ToUpper();
                             if (isJpg)
                                 Config.WriteValue(section, "saveAllJPG", System.IO.Path.GetDirectoryName(fsave));
                             else
@@ -162,26 +162,26 @@ namespace PDF_Printer3
                             int dpi = Config.ReadIntValue(section, "dpi", 300);
                             // The number of digits in the page count sets the padding width, for
                             // example 3 for a 150-page document.
-                            int l = rasterizer.PageCount.ToString().Length;
+                            int digits = rasterizer.PageCount.ToString().Length;
                             // Page files are named after the chosen file without its extension,
                             // plus the padded page number, for example "scan007.png".
                             string fname = PROCKI.addFolderSeparator(System.IO.Path.GetDirectoryName(fsave)) + System.IO.Path.GetFileNameWithoutExtension(fsave);
                             for (int p = 1; p <= rasterizer.PageCount; p++)
                             {
-                                Image page = getPage(FILE, File1, dpi, p);
+                                Image page = getPage(tmpPdf, tmpImage, dpi, p);
                                 Image obr = render(page, stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
-                                string lr = p.ToString();
+                                string number = p.ToString();
                                 // Left-pads the page number with zeros to the width of the page
                                 // count. With 123 pages, page 7 becomes "007", so the files sort
                                 // by name in page order.
-                                while (lr.Length < l)
-                                    lr = "0" + lr;
-                                if (opcODP.Equals(".JPG"))//JPG
+                                while (number.Length < digits)
+                                    number = "0" + number;
+                                if (saveExt.Equals(".JPG"))//JPG
                                 {
-                                    PROCKI.SaveImageAsJPEG(obr, fname + lr + ".jpg", q);
+                                    PROCKI.SaveImageAsJPEG(obr, fname + number + ".jpg", q);
                                 }
                                 else
-                                    PROCKI.SaveImageAsPNG(obr, fname + lr + ".png");
+                                    PROCKI.SaveImageAsPNG(obr, fname + number + ".png");
                                 page.Dispose();
                                 obr.Dispose();
                             }
@@ -206,38 +206,38 @@ namespace PDF_Printer3
                 PROCKI.SaveImageAsJPEG(img, tmpFile, q);
             else
                 PROCKI.SaveImageAsPNG(img, tmpFile);
-            string log = "\r\n\"convert\" ";
+            string convertCommand = "\r\n\"convert\" ";
             string C2PDF = ADMIN.PROCKI.exePathB + "CONVERT_TO_PDF\\convert_to_PDF.exe";
-            string mpath2 = "";
+            string pathPrefix = "";
             // When the PDF/A option is on and the external converter exists, the converter is
-            // called instead, and full temp paths (mpath2) are used in place of names relative to
+            // called instead, and full temp paths (pathPrefix) are used in place of names relative to
             // the cd target.
             if (PDF_A4 && System.IO.File.Exists(C2PDF))
             {
-                mpath2 = PROCKI.addFolderSeparator(System.IO.Path.GetDirectoryName(tmpFile));
-                log = "\r\n\"" + C2PDF + "\" ";
+                pathPrefix = PROCKI.addFolderSeparator(System.IO.Path.GetDirectoryName(tmpFile));
+                convertCommand = "\r\n\"" + C2PDF + "\" ";
             }
             // Makes sure convert.exe exists in the program folder before the batch tries to copy
             // it.
             testConvertExe();
 
             string tmpFolder = PROCKI.addFolderSeparator(TMPfolderGlobal);
-            string patch = "\"" + ADMIN.PROCKI.exePathB;
+            string quotedExePath = "\"" + ADMIN.PROCKI.exePathB;
             // convert.exe and magic.xml are copied next to the temp files so that the unqualified
             // "convert" command and its config are found after cd. The final del tempus*.* removes
             // the TEMPUS intermediates and does not touch the target file.
-            string lg = " @echo off\r\n @echo off\r\ncls\r\n\r\necho(\r\necho ===========================\r\necho Tworzenie PDFA\r\n" + TMPfolderGlobal[0].ToString() + TMPfolderGlobal[1].ToString() + "\r\ncd " + TMPfolderGlobal + "\r\n\r\ncopy " + patch + "convert.exe\" convert.exe\r\ncopy " +
-                patch + "magic.xml\" magic.xml\r\n";
+            string script = " @echo off\r\n @echo off\r\ncls\r\n\r\necho(\r\necho ===========================\r\necho Tworzenie PDFA\r\n" + TMPfolderGlobal[0].ToString() + TMPfolderGlobal[1].ToString() + "\r\ncd " + TMPfolderGlobal + "\r\n\r\ncopy " + quotedExePath + "convert.exe\" convert.exe\r\ncopy " +
+                quotedExePath + "magic.xml\" magic.xml\r\n";
             // The input name must match what the caller passed as tmpFile (TEMPUS.JPG or
             // TEMPUS.PNG in the temp folder). Otherwise the converter reads a file that was never
             // written.
             if (isJpg)
-                lg = lg + log + "\"" + mpath2 + "TEMPUS.JPG\" \"" + mpath2 + "TEMPUS2.pdf\"\r\n";
+                script = script + convertCommand + "\"" + pathPrefix + "TEMPUS.JPG\" \"" + pathPrefix + "TEMPUS2.pdf\"\r\n";
             else
-                lg = lg + log + "\"" + mpath2 + "TEMPUS.PNG\" \"" + mpath2 + "TEMPUS2.pdf\"\r\n";
-            lg = lg + "\r\ncopy TEMPUS2.pdf \"" + escapeBat(fName) + "\"\r\n\r\ndel tempus*.*         \r\necho(\r\necho ===========================\r\necho KONIEC \r\n\r\n\r\n";
+                script = script + convertCommand + "\"" + pathPrefix + "TEMPUS.PNG\" \"" + pathPrefix + "TEMPUS2.pdf\"\r\n";
+            script = script + "\r\ncopy TEMPUS2.pdf \"" + escapeBat(fName) + "\"\r\n\r\ndel tempus*.*         \r\necho(\r\necho ===========================\r\necho KONIEC \r\n\r\n\r\n";
             string job = tmpFolder + "job.bat";
-            doJob(lg, job);
+            doJob(script, job);
         }
 
         private static string escapeBat(string s)
@@ -258,10 +258,10 @@ namespace PDF_Printer3
                     // backup is used instead.
                     if (!System.IO.File.Exists(ADMIN.PROCKI.exePathB + "convert.ex_") && System.IO.File.Exists(ADMIN.PROCKI.exePathB + "con.bin"))
                     {
-                        string str2 = System.IO.File.ReadAllText(ADMIN.PROCKI.exePathB + "con.bin");
-                        byte[] array = Convert.FromBase64String(str2);
+                        string base64 = System.IO.File.ReadAllText(ADMIN.PROCKI.exePathB + "con.bin");
+                        byte[] zip = Convert.FromBase64String(base64);
                         string zfn = ADMIN.PROCKI.exePathB + "convert.zip";
-                        System.IO.File.WriteAllBytes(zfn, array);
+                        System.IO.File.WriteAllBytes(zfn, zip);
                         ZipFile.ExtractToDirectory(zfn, ADMIN.PROCKI.exePath);
                         if (System.IO.File.Exists(ADMIN.PROCKI.exePathB + "convert.exe"))
                         {
@@ -287,8 +287,8 @@ namespace PDF_Printer3
 
         private void doJob(string job, string jobBAT)
         {
-            int SysID = DRUKUJ2.GetSystemDefaultLCID();
-            System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.GetCultureInfo(SysID);
+            int lcid = DRUKUJ2.GetSystemDefaultLCID();
+            System.Globalization.CultureInfo ci = System.Globalization.CultureInfo.GetCultureInfo(lcid);
             int codePage = ci.TextInfo.OEMCodePage;
             // Without the UTF-8 option, the script is re-encoded to the system OEM code page. cmd
             // reads batch files in that code page, so non-ASCII characters in paths stay intact.
@@ -298,11 +298,11 @@ namespace PDF_Printer3
             }
             else
             {
-                Encoding eD = Encoding.GetEncoding(codePage);
-                Encoding eS = Encoding.UTF8;
-                byte[] source = eS.GetBytes(job);
+                Encoding oem = Encoding.GetEncoding(codePage);
+                Encoding utf8 = Encoding.UTF8;
+                byte[] source = utf8.GetBytes(job);
 
-                byte[] destination = Encoding.Convert(eS, eD, source);
+                byte[] destination = Encoding.Convert(utf8, oem, source);
                 // The old job file is deleted before the new bytes are written.
                 if (System.IO.File.Exists(jobBAT)) System.IO.File.Delete(jobBAT);
                 System.IO.File.WriteAllBytes(jobBAT, destination);
@@ -352,14 +352,14 @@ namespace PDF_Printer3
                     showPanel1();
                     clearTEMPS();
                     string tmpFolder = PROCKI.addFolderSeparator(TMPfolderGlobal);
-                    string FILE = tmpFolder + "TEMPUS.PDF";
-                    string File1 = tmpFolder + "TEMPUS.PNG";
-                    // In JPG mode the intermediate image is TEMPUS.JPG. imgToPDF writes to File1
+                    string tmpPdf = tmpFolder + "TEMPUS.PDF";
+                    string tmpImage = tmpFolder + "TEMPUS.PNG";
+                    // In JPG mode the intermediate image is TEMPUS.JPG. imgToPDF writes to tmpImage
                     // and names the same file in the batch.
                     if (isJpg)
-                        File1 = tmpFolder + "TEMPUS.JPG";
+                        tmpImage = tmpFolder + "TEMPUS.JPG";
 
-                    System.IO.File.Copy(file, FILE, true);
+                    System.IO.File.Copy(file, tmpPdf, true);
                     string fsave = saveFileDialog1.FileName;
                     if (!fsave.EndsWith(".pdf", StringComparison.OrdinalIgnoreCase)) fsave = fsave + ".pdf";
                     Config.WriteValue(section, "save1PDF", System.IO.Path.GetDirectoryName(fsave));
@@ -381,8 +381,8 @@ namespace PDF_Printer3
                                     int dpi = Config.ReadIntValue(section, "dpi", 300);
                                     // Even pages are flagged when double-sided preview is on, so
                                     // render can treat back sides differently.
-                                    Image obr = render(getPage(FILE, File1, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
-                                    imgToPDF(obr, fsave,File1,isJpg);
+                                    Image obr = render(getPage(tmpPdf, tmpImage, dpi, p), stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0);
+                                    imgToPDF(obr, fsave,tmpImage,isJpg);
                                 }
                             }
                         }
@@ -390,7 +390,7 @@ namespace PDF_Printer3
                     else
                         if (pictureBox1.Visible)
                     {
-                        imgToPDF(pictureBox1.Image, fsave, File1, isJpg);
+                        imgToPDF(pictureBox1.Image, fsave, tmpImage, isJpg);
                     }
                     PROCKI.ShowInExplorer(fsave,true,false);
                 }
@@ -427,9 +427,6 @@ namespace PDF_Printer3
         {
             if (netPath(TMPfolder))
                 return;
-            string pext = ".png";
-            if (isJpg)
-                pext = ".jpg";
             //wszystkie strony do PDF
             try
             {
@@ -455,26 +452,25 @@ namespace PDF_Printer3
                             Config.WriteValue(section, "saveAllPDF", Path.GetDirectoryName(fsave));
                             Config.WriteConfig();
                             int dpi = Config.ReadIntValue(section, "dpi", 300);
-                            int l = rasterizer.PageCount.ToString().Length;
+                            int digits = rasterizer.PageCount.ToString().Length;
                             // Pages are written into the temp folder, where the batch collects
                             // them, not next to the target file.
-                            string fname = PROCKI.addFolderSeparator(TMPfolder);
                             string tmpFolder = PROCKI.addFolderSeparator(TMPfolder);
                             for (int p = 1; p <= rasterizer.PageCount; p++)
                             {
                                 Image page = getPage(tmpFolder + "TMP.PDF", tmpFolder + "TMP.PNG", dpi, p);
                                 Image obr = render(page, stempel.mmW, stempel.mmH, dpi, true, previewIsDoubleSide && p % 2 == 0, p);
 
-                                string lr = p.ToString();
+                                string number = p.ToString();
                                 // The zero padding keeps the pages in order when the batch job
                                 // picks them up with a wildcard. With 12 pages, "02.png" sorts
                                 // before "10.png", but "2.png" would sort after it.
-                                while (lr.Length < l)
-                                    lr = "0" + lr;
+                                while (number.Length < digits)
+                                    number = "0" + number;
                                 if (isJpg)
-                                    PROCKI.SaveImageAsJPEG(obr, fname + lr + ".jpg", q);
+                                    PROCKI.SaveImageAsJPEG(obr, tmpFolder + number + ".jpg", q);
                                 else
-                                    PROCKI.SaveImageAsPNG(obr, fname + lr + ".png");
+                                    PROCKI.SaveImageAsPNG(obr, tmpFolder + number + ".png");
                                 page.Dispose();
                                 obr.Dispose();
                             }
@@ -499,28 +495,28 @@ namespace PDF_Printer3
         internal void joinPagesToPDF(string TMPfolder, bool isJpg, string fsave)
         {
             string tmpFolder = PROCKI.addFolderSeparator(TMPfolder);
-            string log = "\r\n\"convert\" ";
+            string convertCommand = "\r\n\"convert\" ";
             string C2PDF = ADMIN.PROCKI.exePathB + "CONVERT_TO_PDF\\convert_to_PDF.exe";
-            string mpath2 = "";
+            string pathPrefix = "";
             if (PDF_A4 && System.IO.File.Exists(C2PDF))
             {
-                mpath2 = tmpFolder;
-                log = "\r\n\"" + C2PDF + "\" ";
+                pathPrefix = tmpFolder;
+                convertCommand = "\r\n\"" + C2PDF + "\" ";
             }
-            string patch = "\"" + ADMIN.PROCKI.exePathB;
-            string lg = " @echo off\r\n @echo off\r\ncls\r\n\r\necho(\r\necho ===========================\r\necho Tworzenie PDFA\r\n" + TMPfolder[0].ToString() + TMPfolder[1].ToString() + "\r\ncd " + TMPfolder + "\r\n\r\ncopy " + patch + "convert.exe\" convert.exe\r\ncopy " +
-                patch + "magic.xml\" magic.xml\r\ndel TMP.PNG\r\ndel TEMP.PNG\r\n";
-            // Without the external converter, mpath2 is empty, so the wildcard and
+            string quotedExePath = "\"" + ADMIN.PROCKI.exePathB;
+            string script = " @echo off\r\n @echo off\r\ncls\r\n\r\necho(\r\necho ===========================\r\necho Tworzenie PDFA\r\n" + TMPfolder[0].ToString() + TMPfolder[1].ToString() + "\r\ncd " + TMPfolder + "\r\n\r\ncopy " + quotedExePath + "convert.exe\" convert.exe\r\ncopy " +
+                quotedExePath + "magic.xml\" magic.xml\r\ndel TMP.PNG\r\ndel TEMP.PNG\r\n";
+            // Without the external converter, pathPrefix is empty, so the wildcard and
             // TEMP.pdf resolve against the folder that the earlier cd moved into.
             if (isJpg)
-                lg = lg + log + "\"" + mpath2 + "*.jpg\" \"" + mpath2 + "TEMP.pdf\"\r\n";
+                script = script + convertCommand + "\"" + pathPrefix + "*.jpg\" \"" + pathPrefix + "TEMP.pdf\"\r\n";
             else
-                lg = lg + log + "\"" + mpath2 + "*.png\" \"" + mpath2 + "TEMP.pdf\"\r\n";
+                script = script + convertCommand + "\"" + pathPrefix + "*.png\" \"" + pathPrefix + "TEMP.pdf\"\r\n";
             // fsave goes inside double quotes. Only % is escaped, because cmd
             // would still expand %...% inside quotes.
-            lg = lg + "\r\ncopy temp.pdf \"" + escapeBat(fsave) + "\"\r\n\r\ndel TEMP.PDF\r\necho(\r\necho ===========================\r\necho KONIEC \r\n\r\n\r\n";
+            script = script + "\r\ncopy temp.pdf \"" + escapeBat(fsave) + "\"\r\n\r\ndel TEMP.PDF\r\necho(\r\necho ===========================\r\necho KONIEC \r\n\r\n\r\n";
             string job = tmpFolder + "job.bat";
-            doJob(lg, job);
+            doJob(script, job);
         }
 
        
@@ -677,18 +673,18 @@ namespace PDF_Printer3
             {
                 try
                 {
-                    string gex= "gs926aw32.exe";
+                    string installer= "gs926aw32.exe";
                     // The installer is chosen by the bitness of this process, because the
                     // Ghostscript DLL must match it.
                     if (Environment.Is64BitProcess)
-                        gex= "gs926aw64.exe";
+                        installer= "gs926aw64.exe";
                     // The installer is looked for in the parent of the program folder first. If it
                     // is not there, its download is opened.
-                    string gexpath = PROCKI.addFolderSeparator(Directory.GetParent(PROCKI.exePath).ToString()) + gex;
-                    if (System.IO.File.Exists(gexpath))
-                        System.Diagnostics.Process.Start(gexpath);
+                    string installerPath = PROCKI.addFolderSeparator(Directory.GetParent(PROCKI.exePath).ToString()) + installer;
+                    if (System.IO.File.Exists(installerPath))
+                        System.Diagnostics.Process.Start(installerPath);
                     else
-                        System.Diagnostics.Process.Start("https://github.com/ArtifexSoftware/ghostpdl-downloads/releases/download/gs926/" + gex);
+                        System.Diagnostics.Process.Start("https://github.com/ArtifexSoftware/ghostpdl-downloads/releases/download/gs926/" + installer);
 
                 }
                 catch (Exception ex)
@@ -746,10 +742,10 @@ namespace PDF_Printer3
                 lista z = (lista)listView1.SelectedItems[0].Tag;
                 if (z.isDOC)
                 {
-                    string fo = Path.GetDirectoryName(z.file);
-                    string fi = Path.GetFileNameWithoutExtension(z.file);
+                    string folder = Path.GetDirectoryName(z.file);
+                    string name = Path.GetFileNameWithoutExtension(z.file);
                     // The converter gets the path without its extension.
-                    docConverter(PROCKI.addFolderSeparator(fo) + fi);
+                    docConverter(PROCKI.addFolderSeparator(folder) + name);
                     // Re-selects the item so the preview shows the newly converted file.
                     listView1_Click(null, null);
                 }
@@ -766,9 +762,9 @@ namespace PDF_Printer3
                     lista z = (lista)listView1.Items[i].Tag;
                     if (z.isDOC)
                     {
-                        string fo = Path.GetDirectoryName(z.file);
-                        string fi = Path.GetFileNameWithoutExtension(z.file);
-                        docConverter(PROCKI.addFolderSeparator(fo) + fi);
+                        string folder = Path.GetDirectoryName(z.file);
+                        string name = Path.GetFileNameWithoutExtension(z.file);
+                        docConverter(PROCKI.addFolderSeparator(folder) + name);
                     }
                 }
             }
@@ -908,41 +904,41 @@ namespace PDF_Printer3
             }
         }
 
-        private void fillElement(int v1, string fn)
+        private void fillElement(int position, string fileName)
         {
-            string txt = System.IO.Path.GetFileNameWithoutExtension(fn);
+            string txt = System.IO.Path.GetFileNameWithoutExtension(fileName);
             // Only six menu slots exist. Positions above 6 are ignored.
-            switch (v1)
+            switch (position)
             {
                 case 1:
                     toolStripMenuItemList1.Enabled = true;
-                    toolStripMenuItemList1.Text = v1 + ". " + txt;
-                    toolStripMenuItemList1.Tag = fn;
+                    toolStripMenuItemList1.Text = position + ". " + txt;
+                    toolStripMenuItemList1.Tag = fileName;
                     break;
                 case 2:
                     toolStripMenuItemList2.Enabled = true;
-                    toolStripMenuItemList2.Text = v1 + ". " + txt;
-                    toolStripMenuItemList2.Tag = fn;
+                    toolStripMenuItemList2.Text = position + ". " + txt;
+                    toolStripMenuItemList2.Tag = fileName;
                     break;
                 case 3:
                     toolStripMenuItemList3.Enabled = true;
-                    toolStripMenuItemList3.Text = v1 + ". " + txt;
-                    toolStripMenuItemList3.Tag = fn;
+                    toolStripMenuItemList3.Text = position + ". " + txt;
+                    toolStripMenuItemList3.Tag = fileName;
                     break;
                 case 4:
                     toolStripMenuItemList4.Enabled = true;
-                    toolStripMenuItemList4.Text = v1 + ". " + txt;
-                    toolStripMenuItemList4.Tag = fn;
+                    toolStripMenuItemList4.Text = position + ". " + txt;
+                    toolStripMenuItemList4.Tag = fileName;
                     break;
                 case 5:
                     toolStripMenuItemList5.Enabled = true;
-                    toolStripMenuItemList5.Text = v1 + ". " + txt;
-                    toolStripMenuItemList5.Tag = fn;
+                    toolStripMenuItemList5.Text = position + ". " + txt;
+                    toolStripMenuItemList5.Tag = fileName;
                     break;
                 case 6:
                     toolStripMenuItemList6.Enabled = true;
-                    toolStripMenuItemList6.Text = v1 + ". " + txt;
-                    toolStripMenuItemList6.Tag = fn;
+                    toolStripMenuItemList6.Text = position + ". " + txt;
+                    toolStripMenuItemList6.Tag = fileName;
                     break;
             }
         }
