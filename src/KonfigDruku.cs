@@ -569,7 +569,7 @@ namespace PDF_Printer3
 
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        private void buttonHelp_Click(object sender, EventArgs e)
         {
             // toolTip1 starts inactive in the designer. This button switches it, and toolTip2
             // keeps the help button's own hint always visible.
@@ -649,8 +649,7 @@ namespace PDF_Printer3
                 TStroke.Value = ste.strokeSize;
                 TX.Value = ste.X;
                 TY.Value = ste.Y;
-                string tfont = ste.textFont;
-                myFont = stempelek.fontFromString(tfont);
+                myFont = stempelek.fontFromString(ste.textFont);
                 fillColor = Color.FromArgb(ste.textColor);
                 outlineColor = Color.FromArgb(ste.textOutlineColor);
                 buttonKolorTekstu.BackColor = fillColor;
@@ -694,7 +693,7 @@ namespace PDF_Printer3
                 {
                     // With no file, only a placeholder is shown and no stamp image is kept.
                     img = null;
-                    pictureBox1.Image = (Image)Resources.no_image_av;
+                    pictureBox1.Image = Resources.no_image_av;
                 }
             }
             else
@@ -2069,7 +2068,7 @@ namespace PDF_Printer3
             // buttonHelp
             // 
             this.buttonHelp.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.buttonHelp.BackgroundImage = (Image)Resources.very_small_Symbol_Help;
+            this.buttonHelp.BackgroundImage = Resources.very_small_Symbol_Help;
             this.buttonHelp.BackgroundImageLayout = ImageLayout.Zoom;
             this.buttonHelp.FlatAppearance.BorderColor = Color.Silver;
             this.buttonHelp.FlatAppearance.BorderSize = 0;
@@ -2084,7 +2083,7 @@ namespace PDF_Printer3
             this.buttonHelp.TabIndex = 331;
             this.toolTip2.SetToolTip(this.buttonHelp, "Pokaż dymki podpowiedzi dla wybranych elementów.\r\nPo kliknięciu i włączeniu  będą widoczne podpowiedzi dla wybranych elementów w pojawiających się dymkach.\r\nPonowne kliknięcie wyłącza.");
             this.buttonHelp.UseVisualStyleBackColor = true;
-            this.buttonHelp.Click += new EventHandler(this.button8_Click);
+            this.buttonHelp.Click += new EventHandler(this.buttonHelp_Click);
             // 
             // tabControl1
             // 
@@ -2246,7 +2245,7 @@ namespace PDF_Printer3
             // button4
             // 
             this.button4.BackColor = Color.Silver;
-            this.button4.BackgroundImage = (Image)Resources.refresh;
+            this.button4.BackgroundImage = Resources.refresh;
             this.button4.BackgroundImageLayout = ImageLayout.Zoom;
             this.button4.FlatStyle = FlatStyle.Flat;
             this.button4.Location = new Point(20, 104);
