@@ -12,7 +12,7 @@ namespace PDF_Printer3
 {
     public partial class FormMain : Form
     {
-        /// <summary>The program's config section (resolved per machine in Form1_Load).</summary>
+        /// <summary>The program's config section (resolved per machine in FormMain_Load).</summary>
         public static string section = "PdfPrinter3";
         /// <summary>Office documents converted to PDF; the default of the docExtensions setting.</summary>
         internal const string defaultDocsExtensions = "*.doc;*.docx;*.odt;*.rtf;*.xls;*.xlsx;*.ods";
@@ -420,7 +420,7 @@ namespace PDF_Printer3
 
         /// <summary>
         /// The size (the item's Tag) is stored where ADMIN.FontSizes.LOAD reads it at the next start. The box size is
-        /// left to Form1_Load's rule (11 with large fonts, else the text size).
+        /// left to FormMain_Load's rule (11 with large fonts, else the text size).
         /// </summary>
         private void wielkośćCzcionekToolStripMenuItem_Click(object sender, EventArgs e)
         {

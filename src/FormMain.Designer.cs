@@ -656,7 +656,7 @@ namespace PDF_Printer3
             // 
             this.oProgramieToolStripMenuItem.Name = "oProgramieToolStripMenuItem";
             this.oProgramieToolStripMenuItem.Text = "O programie ...";
-            this.oProgramieToolStripMenuItem.Click += new System.EventHandler(this.oProgramieToolStripMenuItem_Click_1);
+            this.oProgramieToolStripMenuItem.Click += new System.EventHandler(this.oProgramieToolStripMenuItem_Click);
             // 
             // licencjaToolStripMenuItem
             // 
@@ -1099,7 +1099,7 @@ namespace PDF_Printer3
             this.buttonSave.TabIndex = 1;
             this.buttonSave.Text = "Zapisz jako ...";
             this.buttonSave.UseVisualStyleBackColor = true;
-            this.buttonSave.Click += new System.EventHandler(this.button1_Click);
+            this.buttonSave.Click += new System.EventHandler(this.buttonSave_Click);
             this.toolTip1.SetToolTip(this.buttonSave, "Zapisz bieżącą stronę lub wszystkie strony ze stemplami do PNG, JPG lub PDF");
             // 
             // checkBoxFlip
@@ -1253,10 +1253,10 @@ namespace PDF_Printer3
             this.Name = "FormMain";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "PDF Printer - Wydruk dokumentacji powykonawczych";
-            this.FormClosing += new FormClosingEventHandler(this.Form1_FormClosing);
-            this.FormClosed += new FormClosedEventHandler(this.Form1_FormClosed);
-            this.Load += new System.EventHandler(this.Form1_Load);
-            this.SizeChanged += new System.EventHandler(this.Form1_SizeChanged);
+            this.FormClosing += new FormClosingEventHandler(this.FormMain_FormClosing);
+            this.FormClosed += new FormClosedEventHandler(this.FormMain_FormClosed);
+            this.Load += new System.EventHandler(this.FormMain_Load);
+            this.SizeChanged += new System.EventHandler(this.FormMain_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

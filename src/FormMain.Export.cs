@@ -707,12 +707,12 @@ namespace PDF_Printer3
             }
         }
 
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             clearTEMPS();
         }
 
-        private void oProgramieToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void oProgramieToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AboutBox.downloadUpdates = true;
 
@@ -805,7 +805,7 @@ namespace PDF_Printer3
         private void licencjaToolStripMenuItem_Click(object sender, EventArgs e)
         {
            if (new REGISTER.licenseChecker(false,true).ShowDialog()== DialogResult.Abort)
-                oProgramieToolStripMenuItem_Click_1(null, null);
+                oProgramieToolStripMenuItem_Click(null, null);
         }
 
      

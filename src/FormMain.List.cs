@@ -95,7 +95,7 @@ namespace PDF_Printer3
         }
         #endregion
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             Config.WriteValue(section, "autoSort", sortujAutomatycznieToolStripMenuItem.Checked);
             Config.WriteValue(section, "sortOnlyFileName", lista.sortOnlyFileName);
@@ -1100,7 +1100,7 @@ namespace PDF_Printer3
             }
         }
 
-        private void Form1_SizeChanged(object sender, EventArgs e)
+        private void FormMain_SizeChanged(object sender, EventArgs e)
         {
             timer1.Start();
         }
@@ -1113,7 +1113,7 @@ namespace PDF_Printer3
         {
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonSave_Click(object sender, EventArgs e)
         {
             // The menu opens only when there is a visible, non-empty preview image.
             if (pictureBox1.Visible)

@@ -269,7 +269,7 @@ namespace PDF_Printer3
 
 		#region Methods
 
-		private void Form1_Load(object sender, EventArgs e)
+		private void FormMain_Load(object sender, EventArgs e)
 		{
 			if (System.Environment.Is64BitProcess)
 			{

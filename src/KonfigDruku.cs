@@ -156,7 +156,7 @@ namespace PDF_Printer3
         {
             this.Close();
         }
-        private void Stempel_Load(object sender, EventArgs e)
+        private void KonfigDruku_Load(object sender, EventArgs e)
         {
 
             ADMIN.FontSizes.setFormFontSize(this, this.components, false, false, false);
@@ -369,7 +369,7 @@ namespace PDF_Printer3
             SomeDataChanged(null, null);
         }
 
-        private void Stempel_FormClosing(object sender, FormClosingEventArgs e)
+        private void KonfigDruku_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Logged only when the close is not cancelled. The window size is saved in both cases.
             if (!e.Cancel) ADMIN.Log.Add(this, Log.Event.hideForm);
@@ -982,7 +982,7 @@ namespace PDF_Printer3
             if (radioButtonLowQ.Checked) numericUpDownDPI.Value = 150;
         }
         /// <summary>
-        /// True until Stempel_Load ends. This stops the quality radios, set from config, from
+        /// True until KonfigDruku_Load ends. This stops the quality radios, set from config, from
         /// overwriting the DPI that was read just before them.
         /// </summary>
         bool loading = true;
@@ -2376,8 +2376,8 @@ namespace PDF_Printer3
             this.ShowIcon = false;
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Konfiguracja druku";
-            this.FormClosing += new FormClosingEventHandler(this.Stempel_FormClosing);
-            this.Load += new EventHandler(this.Stempel_Load);
+            this.FormClosing += new FormClosingEventHandler(this.KonfigDruku_FormClosing);
+            this.Load += new EventHandler(this.KonfigDruku_Load);
             ((System.ComponentModel.ISupportInitialize)(this.TX)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TY)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.TStroke)).EndInit();

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using PDF_Printer3;
 
 /// <summary>
-/// Starts the program as its start command does (FormMain shown, so Form1_Load runs) and reaches its
+/// Starts the program as its start command does (FormMain shown, so FormMain_Load runs) and reaches its
 /// private handlers. The licence agreement is accepted beforehand: the licence check itself runs.
 /// </summary>
 static class TestApp
